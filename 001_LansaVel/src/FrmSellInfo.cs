@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using LansaVel.Entity;
 using LansaVel.BLL;
 using LansaVel.Utils;
+using BlankUtils = BrariFen.Utils.BlankUtils;
 
 namespace LansaVel {
     /// <summary>

@@ -5,9 +5,7 @@ using BrariFen.Code.DAL;
 using BrariFen.Code.BLL;
 using BrariFen.Code.Query;
 using System.Data;
-using DBTool;
 using BrariFen.Utils;
-using BrariFen.Code.Utils;
 using BrariFen.Protocol.Consume;
 
 namespace BrariFen

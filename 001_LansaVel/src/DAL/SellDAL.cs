@@ -5,6 +5,7 @@ using LansaVel.DB;
 using LansaVel.Entity;
 using LansaVel.Query;
 using LansaVel.Utils;
+using BrariFen.Utils;
 
 namespace LansaVel.DAL
 {

@@ -1,6 +1,7 @@
+using System.Collections.Generic;
 using System.Data;
 
-namespace LansaVel.Utils
+namespace BrariFen.Utils
 {
     class BlankUtils
     {
@@ -25,6 +26,22 @@ namespace LansaVel.Utils
         {
             // A null table and a table with no rows are treated alike.
             return(dt != null && dt.Rows.Count > 0);
+        }
+
+        /// <summary>
+        /// 判断列表是否非空白
+        /// </summary>
+        public static bool ListNotBlank<T>(List<T> list)
+        {
+            return (list != null && list.Count > 0);
+        }
+
+        /// <summary>
+        /// 判断字节数组是否非空白
+        /// </summary>
+        public static bool BytesNotBlank(byte[] bytes)
+        {
+            return (bytes != null && bytes.Length > 0);
         }
     }
 }

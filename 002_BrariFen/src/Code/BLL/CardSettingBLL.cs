@@ -6,12 +6,8 @@ using BrariFen.Code.DB;
 using BrariFen.Code.DAL;
 using System.Windows.Forms;
 
-using BrariFen.Code.DBUtils;
 using BrariFen.Protocol.CardReader;
-using BrariFen.Code.Common;
 using BrariFen.Code.Query;
-using BrariFen.Properties;
-using BrariFen.Code.Enum;
 
 namespace BrariFen.Code.BLL
 {

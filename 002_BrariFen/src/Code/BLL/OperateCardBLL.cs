@@ -5,13 +5,9 @@ using BrariFen.Code.Entity;
 using BrariFen.Code.DB;
 using BrariFen.Code.DAL;
 using System.Windows.Forms;
-using BrariFen.Code.Common;
 using BrariFen.Utils;
-using BrariFen.Properties;
 using BrariFen.Code.Query;
-using BrariFen.Code.Enum;
 
-using BrariFen.Code.DBUtils;
 using BrariFen.Protocol.CardReader;
 
 namespace BrariFen.Code.BLL
@@ -152,12 +148,12 @@ namespace BrariFen.Code.BLL
                 // lost.
                 Person person = personDAL.GetModel(cardNum);
 
-                if (person == null || person.Status != (int)Global.PersonStatus.normal)
+                if (person == null || person.Status != (int)Global.CardStatus.normal)
                 {
                     throw new Exception("无该IC卡信息");
                 }
 
-                person.Status = (int)Global.PersonStatus.loss;
+                person.Status = (int)Global.CardStatus.loss;
                 personDAL.Update(person);
 
                 // Blacklisting the lost card number lets terminals refuse it. The person status
@@ -202,12 +198,12 @@ namespace BrariFen.Code.BLL
                     throw new Exception("该人员已换新卡无法解挂，请进行销卡操作");
                 }
 
-                if (person == null || person.Status != (int)Global.PersonStatus.loss)
+                if (person == null || person.Status != (int)Global.CardStatus.loss)
                 {
                     throw new Exception("该人员无挂失信息");
                 }
 
-                person.Status = (int)Global.PersonStatus.normal;
+                person.Status = (int)Global.CardStatus.normal;
                 personDAL.Update(person);
 
                 // Removes the number from the blacklist, which undoes the entry made by lossCard.
@@ -254,7 +250,7 @@ namespace BrariFen.Code.BLL
                     throw new Exception("无该人员信息");
                 }
 
-                if (dbPerson.Status == (int)Global.PersonStatus.destroy)
+                if (dbPerson.Status == (int)Global.CardStatus.destroy)
                 {
                     throw new Exception("该人员已销户");
                 }
@@ -322,7 +318,7 @@ namespace BrariFen.Code.BLL
                     throw new Exception("无该人员信息");
                 }
 
-                if (dbPerson.Status == (int)Global.PersonStatus.destroy)
+                if (dbPerson.Status == (int)Global.CardStatus.destroy)
                 {
                     throw new Exception("该人员已销户");
                 }
@@ -387,7 +383,7 @@ namespace BrariFen.Code.BLL
                     throw new Exception("无该人员信息");
                 }
 
-                if (dbPerson.Status == (int)Global.PersonStatus.destroy)
+                if (dbPerson.Status == (int)Global.CardStatus.destroy)
                 {
                     throw new Exception("该人员已销户");
                 }
@@ -450,7 +446,7 @@ namespace BrariFen.Code.BLL
                 Person person = new PersonDAL(tran).GetModel(cardNum);
                 // Only a card whose holder is not in normal status, or which has no holder at all,
                 // may be cancelled. The card must be reported lost or its account closed first.
-                if(person != null && person.Status == (int)Global.PersonStatus.normal){
+                if(person != null && person.Status == (int)Global.CardStatus.normal){
                     throw new Exception("该卡正在使用中，不能销卡");
                 }
                 // The card is cleared before it is blacklisted. A failed clear leaves the database
@@ -573,7 +569,7 @@ namespace BrariFen.Code.BLL
                 tran = conn.BeginTransaction();
 
                 /* 修改人员状态 */
-                person.Status = (int)Global.PersonStatus.destroy;
+                person.Status = (int)Global.CardStatus.destroy;
                 new PersonDAL(tran).Update(person);
 
                 if (isExistCard && cs != null)

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using BrariFen.Code.Common;
 using System.Data.OleDb;
 using System.Data;
 using BrariFen.Code.DB;

@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.OleDb;
 using BrariFen.Code.DB;
 using BrariFen.Code.Entity;
-using BrariFen.Code.Helper;
 using BrariFen.Utils;
 
 namespace BrariFen.Code.DAL

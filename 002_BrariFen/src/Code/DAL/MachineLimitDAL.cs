@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.OleDb;
 using System.Linq;
 using BrariFen.Code.DB;
-using BrariFen.Code.Dto;
 using BrariFen.Code.Entity;
 using BrariFen.Utils;
 

@@ -8,6 +8,26 @@ namespace BrariFen.Code.Entity
     /// </summary>
     class OperateMachine
     {
+        /// <summary>
+        /// 操作类型(与Global.SellType相同的值)
+        /// </summary>
+        public enum EOperateType
+        {
+            DateCharge = 1,
+            BackCharge = 2,
+            CashBack = 3,
+            DinnerCharge = 4,
+            ODinnerCharge = 5,
+            Refund = 6,
+            GivingCharge = 7,
+            CardCharge = 17,
+            CardCancellation = 18,
+            FillCharge = 19,
+            FillChargeW = 33,
+            FillChargeA = 34,
+            SubsidyRevision = 38
+        }
+
         uint id;
 
         public uint ID

@@ -9,7 +9,6 @@ using BrariFen.Code.BLL;
 using BrariFen.Code.Entity;
 using BrariFen.Protocol.Device;
 using BrariFen.Utils;
-using DkqServ;
 
 namespace BrariFen.Protocol.CardReader
 {
@@ -187,7 +186,7 @@ namespace BrariFen.Protocol.CardReader
                 isInit = true;
                 SetRWPassSector(initData);
                 CardReaderBLL cardReaderBLL = new CardReaderBLL();
-                CardReader cardReader = cardReaderBLL.GetData(out msg);
+                Code.Entity.CardReader cardReader = cardReaderBLL.GetData(out msg);
                 if (msg != "")
                 {
                     isInit = false;

@@ -358,7 +358,7 @@ namespace BrariFen.Protocol.Consume
                     throw new Exception();
                 }
 
-                if (machine.Type == Global.MachineType.Consume)
+                if (machine.Type == (int)Global.MachineType.CONSUME)
                 {
                     List<TimeSection> consumeTimesectionList = new TimeSectionBLL().GetListByMachineId(out msg, machineId);
                     if (msg != "")
@@ -408,12 +408,12 @@ namespace BrariFen.Protocol.Consume
                     
                 }
 
-                if (machine.Type == Global.MachineType.Subsidy)
+                if (machine.Type == (int)Global.MachineType.SUBSIDY)
                 {
                     machineConfigBytes = MachineConfigData.SubsidyEntityToBytes(initData, config, opertorList);
                 }
 
-                if (machine.Type == Global.MachineType.Recharge)
+                if (machine.Type == (int)Global.MachineType.RECHARGE)
                 {
                     CardSetting cardSetting = new CardSettingBLL().GetData(out msg);
                     if (msg != "")

@@ -27,6 +27,20 @@ namespace BrariFen.Protocol.Consume
          */
         private static readonly Int32 faultRetryCount = 3;
 
+        public const byte CMD_TEST_CONNECT = (byte)Cmd.SYS_INFO;
+        public const byte CMD_SYNC_TIME = (byte)Cmd.SYS_TIME;
+        public const byte CMD_SET_PROFILE = (byte)Cmd.CONFIG_IN;
+        public const byte CMD_GET_OPERATE_MACHINE = (byte)Cmd.SELL_OUT;
+        public const byte CMD_SET_BACK_LIST = (byte)Cmd.BACK_ONE_IN;
+        public const byte CMD_BATCH_SET_BACK_LIST = (byte)Cmd.BACK_LIST_IN;
+        public const byte CMD_RELIEVE_BACK_LIST = (byte)Cmd.RELIEVE_BACK;
+        public const byte CMD_SEHCHING = (byte)Cmd.SEARCH;
+        public const byte CMD_CLEAR = (byte)Cmd.MACHINE_CLEAR;
+        public const byte CMD_SEND_SUBSIDY_INFO = (byte)Cmd.SUBSIDY_IN;
+        public const byte CMD_CLEAR_SUBSIDY = (byte)Cmd.SUBSIDY_CLEAR;
+        public const byte CMD_CLEAR_RECORD = (byte)Cmd.RECORD_CLEAR;
+        public const byte CMD_SEND_UPGRADE_PATCH = (byte)Cmd.UPGRADE;
+
         private Int32 pwd;
         /// <summary>
         /// Zero means not yet known. The first decoded reply then adopts the serial number it
@@ -293,7 +307,7 @@ namespace BrariFen.Protocol.Consume
                 return (Int32)RETCODE.PACKDATAERROR;
             }
             listBytes = list2.ToArray();
-            return (Int32)RETCODE.NOERROR;
+            return (Int32)RETCODE.SUCCESS;
         }
 
         /// <summary>
@@ -311,7 +325,7 @@ namespace BrariFen.Protocol.Consume
             {
                 return (Int32)RETCODE.SENDERROR;
             }
-            return (Int32)RETCODE.NOERROR;
+            return (Int32)RETCODE.SUCCESS;
         }
 
         /// <summary>

@@ -5,9 +5,13 @@ namespace BrariFen.Protocol.Consume
     /// </summary>
     internal class Error
     {
+        public const int SUCCESS = (int)RETCODE.SUCCESS;
+        public const int EXCEPTION_READ_DATA = 101;
+        public const int EXCEPTION_WRITE_DATA = 102;
+
         public static string GetErrorMsg(int retcode)
         {
-            if (retcode == (int) RETCODE.NOERROR)
+            if (retcode == (int) RETCODE.SUCCESS)
             {
                 // Success and unknown codes both map to an empty string, so callers cannot tell
                 // the two apart from the message.
@@ -45,6 +49,10 @@ namespace BrariFen.Protocol.Consume
                     return "设备无响应";
                 case RETCODE.INVALIDDATA:
                     return "非法数据";
+                case (RETCODE)EXCEPTION_READ_DATA:
+                    return "读取机器数据时出错";
+                case (RETCODE)EXCEPTION_WRITE_DATA:
+                    return "向机器写入数据时出错";
                 default:
                     return "";
             }

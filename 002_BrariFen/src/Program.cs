@@ -1,0 +1,20 @@
+using System;
+using System.Windows.Forms;
+
+namespace BrariFen.Start
+{
+    static class Program
+    {
+        /// <summary>
+        /// 程序入口：读取配置文件，打开主窗体
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Global.iniFile_read();
+            Application.Run(new FrmMain());
+        }
+    }
+}
