@@ -21,6 +21,8 @@ namespace BrariFen
             this.tsmiDesktop = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiReportSet = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiCardPass = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiUserPwd = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiPart = new System.Windows.Forms.ToolStripMenuItem();
             this.tssSystem = new System.Windows.Forms.ToolStripSeparator();
             this.tsmiExit = new System.Windows.Forms.ToolStripMenuItem();
             this.tsQuick = new System.Windows.Forms.ToolStrip();
@@ -52,6 +54,8 @@ namespace BrariFen
             this.tsmiDesktop,
             this.tsmiReportSet,
             this.tsmiCardPass,
+            this.tsmiUserPwd,
+            this.tsmiPart,
             this.tssSystem,
             this.tsmiExit});
             this.tsmiSystem.Name = "tsmiSystem";
@@ -74,6 +78,18 @@ namespace BrariFen
             this.tsmiCardPass.Name = "tsmiCardPass";
             this.tsmiCardPass.Text = "制作授权卡";
             this.tsmiCardPass.Click += new System.EventHandler(this.tsmiCardPass_Click);
+            // 
+            // tsmiUserPwd
+            // 
+            this.tsmiUserPwd.Name = "tsmiUserPwd";
+            this.tsmiUserPwd.Text = "修改密码";
+            this.tsmiUserPwd.Click += new System.EventHandler(this.tsmiUserPwd_Click);
+            // 
+            // tsmiPart
+            // 
+            this.tsmiPart.Name = "tsmiPart";
+            this.tsmiPart.Text = "部门管理";
+            this.tsmiPart.Click += new System.EventHandler(this.tsmiPart_Click);
             // 
             // tsmiExit
             // 
@@ -177,6 +193,8 @@ namespace BrariFen
         private System.Windows.Forms.ToolStripMenuItem tsmiDesktop;
         private System.Windows.Forms.ToolStripMenuItem tsmiReportSet;
         private System.Windows.Forms.ToolStripMenuItem tsmiCardPass;
+        private System.Windows.Forms.ToolStripMenuItem tsmiUserPwd;
+        private System.Windows.Forms.ToolStripMenuItem tsmiPart;
         private System.Windows.Forms.ToolStripSeparator tssSystem;
         private System.Windows.Forms.ToolStripMenuItem tsmiExit;
         private System.Windows.Forms.ToolStrip tsQuick;

@@ -75,6 +75,23 @@ namespace BrariFen
             }
         }
 
+        private void tsmiUserPwd_Click(object sender, EventArgs e)
+        {
+            using (FrmUserEditPwd frm = new FrmUserEditPwd(1))
+            {
+                frm.Owner = this;
+                frm.ShowDialog();
+            }
+        }
+
+        private void tsmiPart_Click(object sender, EventArgs e)
+        {
+            FrmPart frm = new FrmPart();
+            frm.MdiParent = this;
+            frm.WindowState = FormWindowState.Maximized;
+            frm.Show();
+        }
+
         private void tsmiExit_Click(object sender, EventArgs e)
         {
             this.Close();

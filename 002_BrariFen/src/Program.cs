@@ -6,7 +6,7 @@ namespace BrariFen.Start
     static class Program
     {
         /// <summary>
-        /// 程序入口：读取配置文件，打开主窗体
+        /// 程序入口：读取配置文件，登录后打开主窗体
         /// </summary>
         [STAThread]
         static void Main()
@@ -14,6 +14,13 @@ namespace BrariFen.Start
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Global.iniFile_read();
+            using (FrmLogin frmLogin = new FrmLogin())
+            {
+                if (frmLogin.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
+            }
             Application.Run(new FrmMain());
         }
     }
