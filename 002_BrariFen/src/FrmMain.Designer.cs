@@ -23,6 +23,7 @@ namespace BrariFen
             this.tsmiCardPass = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiUserPwd = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiPart = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiRechargeSet = new System.Windows.Forms.ToolStripMenuItem();
             this.tssSystem = new System.Windows.Forms.ToolStripSeparator();
             this.tsmiExit = new System.Windows.Forms.ToolStripMenuItem();
             this.tsQuick = new System.Windows.Forms.ToolStrip();
@@ -56,6 +57,7 @@ namespace BrariFen
             this.tsmiCardPass,
             this.tsmiUserPwd,
             this.tsmiPart,
+            this.tsmiRechargeSet,
             this.tssSystem,
             this.tsmiExit});
             this.tsmiSystem.Name = "tsmiSystem";
@@ -90,6 +92,12 @@ namespace BrariFen
             this.tsmiPart.Name = "tsmiPart";
             this.tsmiPart.Text = "部门管理";
             this.tsmiPart.Click += new System.EventHandler(this.tsmiPart_Click);
+            // 
+            // tsmiRechargeSet
+            // 
+            this.tsmiRechargeSet.Name = "tsmiRechargeSet";
+            this.tsmiRechargeSet.Text = "读卡器通讯设置";
+            this.tsmiRechargeSet.Click += new System.EventHandler(this.tsmiRechargeSet_Click);
             // 
             // tsmiExit
             // 
@@ -195,6 +203,7 @@ namespace BrariFen
         private System.Windows.Forms.ToolStripMenuItem tsmiCardPass;
         private System.Windows.Forms.ToolStripMenuItem tsmiUserPwd;
         private System.Windows.Forms.ToolStripMenuItem tsmiPart;
+        private System.Windows.Forms.ToolStripMenuItem tsmiRechargeSet;
         private System.Windows.Forms.ToolStripSeparator tssSystem;
         private System.Windows.Forms.ToolStripMenuItem tsmiExit;
         private System.Windows.Forms.ToolStrip tsQuick;

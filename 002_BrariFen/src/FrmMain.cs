@@ -92,6 +92,15 @@ namespace BrariFen
             frm.Show();
         }
 
+        private void tsmiRechargeSet_Click(object sender, EventArgs e)
+        {
+            using (FrmRechargeSet frm = new FrmRechargeSet())
+            {
+                frm.Owner = this;
+                frm.ShowDialog();
+            }
+        }
+
         private void tsmiExit_Click(object sender, EventArgs e)
         {
             this.Close();
