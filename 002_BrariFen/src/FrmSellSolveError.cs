@@ -271,7 +271,7 @@ namespace BrariFen
                 // with OK, because the records are already resolved.
                 if (DialogResult.Yes == MessageBox.Show(this, "处理成功！是否立即发送解除黑名单到机器", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {
-                    using (FrmMachineChoose frm = new FrmMachineChoose(Cmd.RELIEVE_BACK, cardNum))
+                    using (FrmMachineChoose frm = new FrmMachineChoose(Protocol.Consume.Cmd.RELIEVE_BACK, cardNum))
                     {
                         frm.Owner = this;
                         frm.ShowDialog();
