@@ -3,6 +3,9 @@ using System.Windows.Forms;
 
 namespace BrariFen.Start
 {
+    // 机器类型，与MachineInfo.typeStringToInt相同：0 消费机  1 补贴机  2 充值机
+    enum MachineType { SELL = 0, SUBSIDY, RECHARGE }
+
     static class Program
     {
         /// <summary>
