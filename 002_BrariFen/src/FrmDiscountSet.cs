@@ -65,7 +65,7 @@ namespace BrariFen
                     discount.CardLevel = level;
                     discount.Discount = 100;
                 }
-                int index = dgvDiscount.Rows.Add(Person.CardLevelIntToString(level), discount.Discount);
+                int index = dgvDiscount.Rows.Add(Person.CardLevelIntToString(level), discount.Discount.ToString());
                 dgvDiscount.Rows[index].Tag = discount;
             }
         }

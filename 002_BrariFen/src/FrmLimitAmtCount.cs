@@ -119,7 +119,7 @@ namespace BrariFen
 
         private void AddRow(string name, string time, MachineLimit limit)
         {
-            int index = dgvLimit.Rows.Add(name, time, string.Format("{0:f2}", limit.LimitAmt), limit.LimitCount);
+            int index = dgvLimit.Rows.Add(name, time, string.Format("{0:f2}", limit.LimitAmt), limit.LimitCount.ToString());
             dgvLimit.Rows[index].Tag = limit;
         }
 
@@ -162,7 +162,7 @@ namespace BrariFen
                 {
                     MessageBox.Show(this, "限次请输入正整数字符，范围：0到255", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
-                row.Cells[e.ColumnIndex].Value = limit.LimitCount;
+                row.Cells[e.ColumnIndex].Value = limit.LimitCount.ToString();
             }
         }
 

@@ -54,7 +54,7 @@ namespace BrariFen
                     limit.MachineId = machineId;
                     limit.CardLevel = level;
                 }
-                int index = dgvBalance.Rows.Add(Person.CardLevelIntToString(level), limit.CardMinBalance);
+                int index = dgvBalance.Rows.Add(Person.CardLevelIntToString(level), limit.CardMinBalance.ToString());
                 dgvBalance.Rows[index].Tag = limit;
             }
         }
