@@ -24,6 +24,7 @@ namespace BrariFen
             this.tsmiUserPwd = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiPart = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiRechargeSet = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiMachineConfig = new System.Windows.Forms.ToolStripMenuItem();
             this.tssSystem = new System.Windows.Forms.ToolStripSeparator();
             this.tsmiExit = new System.Windows.Forms.ToolStripMenuItem();
             this.tsQuick = new System.Windows.Forms.ToolStrip();
@@ -58,6 +59,7 @@ namespace BrariFen
             this.tsmiUserPwd,
             this.tsmiPart,
             this.tsmiRechargeSet,
+            this.tsmiMachineConfig,
             this.tssSystem,
             this.tsmiExit});
             this.tsmiSystem.Name = "tsmiSystem";
@@ -98,6 +100,12 @@ namespace BrariFen
             this.tsmiRechargeSet.Name = "tsmiRechargeSet";
             this.tsmiRechargeSet.Text = "读卡器通讯设置";
             this.tsmiRechargeSet.Click += new System.EventHandler(this.tsmiRechargeSet_Click);
+            // 
+            // tsmiMachineConfig
+            // 
+            this.tsmiMachineConfig.Name = "tsmiMachineConfig";
+            this.tsmiMachineConfig.Text = "设备参数";
+            this.tsmiMachineConfig.Click += new System.EventHandler(this.tsmiMachineConfig_Click);
             // 
             // tsmiExit
             // 
@@ -204,6 +212,7 @@ namespace BrariFen
         private System.Windows.Forms.ToolStripMenuItem tsmiUserPwd;
         private System.Windows.Forms.ToolStripMenuItem tsmiPart;
         private System.Windows.Forms.ToolStripMenuItem tsmiRechargeSet;
+        private System.Windows.Forms.ToolStripMenuItem tsmiMachineConfig;
         private System.Windows.Forms.ToolStripSeparator tssSystem;
         private System.Windows.Forms.ToolStripMenuItem tsmiExit;
         private System.Windows.Forms.ToolStrip tsQuick;

@@ -101,6 +101,13 @@ namespace BrariFen
             }
         }
 
+        private void tsmiMachineConfig_Click(object sender, EventArgs e)
+        {
+            FrmMachineConfig frm = new FrmMachineConfig();
+            frm.Owner = this;
+            frm.Show();
+        }
+
         private void tsmiExit_Click(object sender, EventArgs e)
         {
             this.Close();

@@ -1,5 +1,7 @@
 using System;
 using System.Windows.Forms;
+using BrariFen.Code.BLL;
+using BrariFen.Code.Entity;
 
 namespace BrariFen.Start
 {
@@ -9,7 +11,7 @@ namespace BrariFen.Start
     static class Program
     {
         /// <summary>
-        /// 程序入口：读取配置文件，登录后打开主窗体
+        /// 程序入口：读取配置文件，登录后读取卡级别，打开主窗体
         /// </summary>
         [STAThread]
         static void Main()
@@ -23,6 +25,12 @@ namespace BrariFen.Start
                 {
                     return;
                 }
+            }
+            string msg;
+            CardSetting cardSetting = new CardSettingBLL().GetData(out msg);
+            if (cardSetting != null)
+            {
+                Global.CARD_LEVEL = cardSetting.CardLevel;
             }
             Application.Run(new FrmMain());
         }
