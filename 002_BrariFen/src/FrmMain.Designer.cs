@@ -23,6 +23,15 @@ namespace BrariFen
             this.tsmiCardPass = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiUserPwd = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiPart = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiRechargeRecord = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiWithdrawRecord = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiSellRecord = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiAllRecord = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiCardRecord = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiRechargeStat = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiWithdrawStat = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiSellStat = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiAllStat = new System.Windows.Forms.ToolStripMenuItem();
             this.tssSystem = new System.Windows.Forms.ToolStripSeparator();
             this.tsmiExit = new System.Windows.Forms.ToolStripMenuItem();
             this.tsQuick = new System.Windows.Forms.ToolStrip();
@@ -56,6 +65,15 @@ namespace BrariFen
             this.tsmiCardPass,
             this.tsmiUserPwd,
             this.tsmiPart,
+            this.tsmiRechargeRecord,
+            this.tsmiWithdrawRecord,
+            this.tsmiSellRecord,
+            this.tsmiAllRecord,
+            this.tsmiCardRecord,
+            this.tsmiRechargeStat,
+            this.tsmiWithdrawStat,
+            this.tsmiSellStat,
+            this.tsmiAllStat,
             this.tssSystem,
             this.tsmiExit});
             this.tsmiSystem.Name = "tsmiSystem";
@@ -90,6 +108,60 @@ namespace BrariFen
             this.tsmiPart.Name = "tsmiPart";
             this.tsmiPart.Text = "部门管理";
             this.tsmiPart.Click += new System.EventHandler(this.tsmiPart_Click);
+            // 
+            // tsmiRechargeRecord
+            // 
+            this.tsmiRechargeRecord.Name = "tsmiRechargeRecord";
+            this.tsmiRechargeRecord.Text = "充值记录明细";
+            this.tsmiRechargeRecord.Click += new System.EventHandler(this.tsmiRechargeRecord_Click);
+            // 
+            // tsmiWithdrawRecord
+            // 
+            this.tsmiWithdrawRecord.Name = "tsmiWithdrawRecord";
+            this.tsmiWithdrawRecord.Text = "取款记录明细";
+            this.tsmiWithdrawRecord.Click += new System.EventHandler(this.tsmiWithdrawRecord_Click);
+            // 
+            // tsmiSellRecord
+            // 
+            this.tsmiSellRecord.Name = "tsmiSellRecord";
+            this.tsmiSellRecord.Text = "消费记录明细";
+            this.tsmiSellRecord.Click += new System.EventHandler(this.tsmiSellRecord_Click);
+            // 
+            // tsmiAllRecord
+            // 
+            this.tsmiAllRecord.Name = "tsmiAllRecord";
+            this.tsmiAllRecord.Text = "所有记录明细";
+            this.tsmiAllRecord.Click += new System.EventHandler(this.tsmiAllRecord_Click);
+            // 
+            // tsmiCardRecord
+            // 
+            this.tsmiCardRecord.Name = "tsmiCardRecord";
+            this.tsmiCardRecord.Text = "卡操作明细";
+            this.tsmiCardRecord.Click += new System.EventHandler(this.tsmiCardRecord_Click);
+            // 
+            // tsmiRechargeStat
+            // 
+            this.tsmiRechargeStat.Name = "tsmiRechargeStat";
+            this.tsmiRechargeStat.Text = "充值记录统计";
+            this.tsmiRechargeStat.Click += new System.EventHandler(this.tsmiRechargeStat_Click);
+            // 
+            // tsmiWithdrawStat
+            // 
+            this.tsmiWithdrawStat.Name = "tsmiWithdrawStat";
+            this.tsmiWithdrawStat.Text = "取款记录统计";
+            this.tsmiWithdrawStat.Click += new System.EventHandler(this.tsmiWithdrawStat_Click);
+            // 
+            // tsmiSellStat
+            // 
+            this.tsmiSellStat.Name = "tsmiSellStat";
+            this.tsmiSellStat.Text = "消费记录统计";
+            this.tsmiSellStat.Click += new System.EventHandler(this.tsmiSellStat_Click);
+            // 
+            // tsmiAllStat
+            // 
+            this.tsmiAllStat.Name = "tsmiAllStat";
+            this.tsmiAllStat.Text = "所有记录统计";
+            this.tsmiAllStat.Click += new System.EventHandler(this.tsmiAllStat_Click);
             // 
             // tsmiExit
             // 
@@ -195,6 +267,15 @@ namespace BrariFen
         private System.Windows.Forms.ToolStripMenuItem tsmiCardPass;
         private System.Windows.Forms.ToolStripMenuItem tsmiUserPwd;
         private System.Windows.Forms.ToolStripMenuItem tsmiPart;
+        private System.Windows.Forms.ToolStripMenuItem tsmiRechargeRecord;
+        private System.Windows.Forms.ToolStripMenuItem tsmiWithdrawRecord;
+        private System.Windows.Forms.ToolStripMenuItem tsmiSellRecord;
+        private System.Windows.Forms.ToolStripMenuItem tsmiAllRecord;
+        private System.Windows.Forms.ToolStripMenuItem tsmiCardRecord;
+        private System.Windows.Forms.ToolStripMenuItem tsmiRechargeStat;
+        private System.Windows.Forms.ToolStripMenuItem tsmiWithdrawStat;
+        private System.Windows.Forms.ToolStripMenuItem tsmiSellStat;
+        private System.Windows.Forms.ToolStripMenuItem tsmiAllStat;
         private System.Windows.Forms.ToolStripSeparator tssSystem;
         private System.Windows.Forms.ToolStripMenuItem tsmiExit;
         private System.Windows.Forms.ToolStrip tsQuick;

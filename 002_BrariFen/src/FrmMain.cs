@@ -92,6 +92,59 @@ namespace BrariFen
             frm.Show();
         }
 
+        //记录明细、统计窗体（首页加入前暂由系统菜单打开）
+        private void showReport(Form frm)
+        {
+            frm.MdiParent = this;
+            frm.WindowState = FormWindowState.Maximized;
+            frm.Show();
+        }
+
+        private void tsmiRechargeRecord_Click(object sender, EventArgs e)
+        {
+            showReport(new FrmChangeAmtRecord(0));
+        }
+
+        private void tsmiWithdrawRecord_Click(object sender, EventArgs e)
+        {
+            showReport(new FrmChangeAmtRecord(1));
+        }
+
+        private void tsmiSellRecord_Click(object sender, EventArgs e)
+        {
+            showReport(new FrmSellRecord());
+        }
+
+        private void tsmiAllRecord_Click(object sender, EventArgs e)
+        {
+            showReport(new FrmOperateAllRecord());
+        }
+
+        private void tsmiCardRecord_Click(object sender, EventArgs e)
+        {
+            showReport(new FrmOperateCardRecord());
+        }
+
+        private void tsmiRechargeStat_Click(object sender, EventArgs e)
+        {
+            showReport(new FrmChangeAmtStatistics(0));
+        }
+
+        private void tsmiWithdrawStat_Click(object sender, EventArgs e)
+        {
+            showReport(new FrmChangeAmtStatistics(1));
+        }
+
+        private void tsmiSellStat_Click(object sender, EventArgs e)
+        {
+            showReport(new FrmSellStatistics());
+        }
+
+        private void tsmiAllStat_Click(object sender, EventArgs e)
+        {
+            showReport(new FrmOperateAllStatistics());
+        }
+
         private void tsmiExit_Click(object sender, EventArgs e)
         {
             this.Close();
