@@ -37,8 +37,10 @@ namespace BrariFen
             cbMoneyQuery.Items.AddRange(ReportFormUtils.MoneyQueryItems);
             cbMoneyQuery.SelectedIndex = 0;
 
-            // 列顺序与报表项设置的位顺序一致
-            dgvRecord.DataSource = ReportFormUtils.NewTable(ReportFormUtils.SellHeaders);
+            // 列顺序与报表项设置的位顺序一致，第一列为操作时间
+            string[] headers = (string[])ReportFormUtils.SellHeaders.Clone();
+            headers[0] = "操作时间";
+            dgvRecord.DataSource = ReportFormUtils.NewTable(headers);
             dgvRecord.Columns[0].Width = 140;
             Global.Item_mask(dgvRecord, Global.allBillFlag, 18);
             query();
