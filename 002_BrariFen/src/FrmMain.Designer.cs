@@ -24,6 +24,15 @@ namespace BrariFen
             this.tsmiUserPwd = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiPart = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiRechargeSet = new System.Windows.Forms.ToolStripMenuItem();
+            this.tssMachine = new System.Windows.Forms.ToolStripSeparator();
+            this.tsmiMachine = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiMachineSearch = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiMachineSystemInfo = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiOperator = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiSellOut = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiMachineClear = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiSellRefund = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiSellErrorRecord = new System.Windows.Forms.ToolStripMenuItem();
             this.tssSystem = new System.Windows.Forms.ToolStripSeparator();
             this.tsmiExit = new System.Windows.Forms.ToolStripMenuItem();
             this.tsQuick = new System.Windows.Forms.ToolStrip();
@@ -58,6 +67,15 @@ namespace BrariFen
             this.tsmiUserPwd,
             this.tsmiPart,
             this.tsmiRechargeSet,
+            this.tssMachine,
+            this.tsmiMachine,
+            this.tsmiMachineSearch,
+            this.tsmiMachineSystemInfo,
+            this.tsmiOperator,
+            this.tsmiSellOut,
+            this.tsmiMachineClear,
+            this.tsmiSellRefund,
+            this.tsmiSellErrorRecord,
             this.tssSystem,
             this.tsmiExit});
             this.tsmiSystem.Name = "tsmiSystem";
@@ -98,6 +116,54 @@ namespace BrariFen
             this.tsmiRechargeSet.Name = "tsmiRechargeSet";
             this.tsmiRechargeSet.Text = "读卡器通讯设置";
             this.tsmiRechargeSet.Click += new System.EventHandler(this.tsmiRechargeSet_Click);
+            // 
+            // tsmiMachine
+            // 
+            this.tsmiMachine.Name = "tsmiMachine";
+            this.tsmiMachine.Text = "设备操作";
+            this.tsmiMachine.Click += new System.EventHandler(this.tsmiMachine_Click);
+            // 
+            // tsmiMachineSearch
+            // 
+            this.tsmiMachineSearch.Name = "tsmiMachineSearch";
+            this.tsmiMachineSearch.Text = "机器自动搜索";
+            this.tsmiMachineSearch.Click += new System.EventHandler(this.tsmiMachineSearch_Click);
+            // 
+            // tsmiMachineSystemInfo
+            // 
+            this.tsmiMachineSystemInfo.Name = "tsmiMachineSystemInfo";
+            this.tsmiMachineSystemInfo.Text = "设备信息";
+            this.tsmiMachineSystemInfo.Click += new System.EventHandler(this.tsmiMachineSystemInfo_Click);
+            // 
+            // tsmiOperator
+            // 
+            this.tsmiOperator.Name = "tsmiOperator";
+            this.tsmiOperator.Text = "操作员管理";
+            this.tsmiOperator.Click += new System.EventHandler(this.tsmiOperator_Click);
+            // 
+            // tsmiSellOut
+            // 
+            this.tsmiSellOut.Name = "tsmiSellOut";
+            this.tsmiSellOut.Text = "消费记录回收";
+            this.tsmiSellOut.Click += new System.EventHandler(this.tsmiSellOut_Click);
+            // 
+            // tsmiMachineClear
+            // 
+            this.tsmiMachineClear.Name = "tsmiMachineClear";
+            this.tsmiMachineClear.Text = "设备初始化";
+            this.tsmiMachineClear.Click += new System.EventHandler(this.tsmiMachineClear_Click);
+            // 
+            // tsmiSellRefund
+            // 
+            this.tsmiSellRefund.Name = "tsmiSellRefund";
+            this.tsmiSellRefund.Text = "纠错退款";
+            this.tsmiSellRefund.Click += new System.EventHandler(this.tsmiSellRefund_Click);
+            // 
+            // tsmiSellErrorRecord
+            // 
+            this.tsmiSellErrorRecord.Name = "tsmiSellErrorRecord";
+            this.tsmiSellErrorRecord.Text = "异常消费记录处理";
+            this.tsmiSellErrorRecord.Click += new System.EventHandler(this.tsmiSellErrorRecord_Click);
             // 
             // tsmiExit
             // 
@@ -204,6 +270,15 @@ namespace BrariFen
         private System.Windows.Forms.ToolStripMenuItem tsmiUserPwd;
         private System.Windows.Forms.ToolStripMenuItem tsmiPart;
         private System.Windows.Forms.ToolStripMenuItem tsmiRechargeSet;
+        private System.Windows.Forms.ToolStripSeparator tssMachine;
+        private System.Windows.Forms.ToolStripMenuItem tsmiMachine;
+        private System.Windows.Forms.ToolStripMenuItem tsmiMachineSearch;
+        private System.Windows.Forms.ToolStripMenuItem tsmiMachineSystemInfo;
+        private System.Windows.Forms.ToolStripMenuItem tsmiOperator;
+        private System.Windows.Forms.ToolStripMenuItem tsmiSellOut;
+        private System.Windows.Forms.ToolStripMenuItem tsmiMachineClear;
+        private System.Windows.Forms.ToolStripMenuItem tsmiSellRefund;
+        private System.Windows.Forms.ToolStripMenuItem tsmiSellErrorRecord;
         private System.Windows.Forms.ToolStripSeparator tssSystem;
         private System.Windows.Forms.ToolStripMenuItem tsmiExit;
         private System.Windows.Forms.ToolStrip tsQuick;

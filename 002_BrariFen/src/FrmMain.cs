@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using BrariFen.Protocol.Consume;
 
 namespace BrariFen
 {
@@ -99,6 +100,79 @@ namespace BrariFen
                 frm.Owner = this;
                 frm.ShowDialog();
             }
+        }
+
+        private void tsmiMachine_Click(object sender, EventArgs e)
+        {
+            FrmMachine frm = new FrmMachine();
+            frm.MdiParent = this;
+            frm.WindowState = FormWindowState.Maximized;
+            frm.Show();
+        }
+
+        private void tsmiMachineSearch_Click(object sender, EventArgs e)
+        {
+            using (FrmMachineSearch frm = new FrmMachineSearch())
+            {
+                frm.Owner = this;
+                frm.ShowDialog();
+            }
+        }
+
+        private void tsmiMachineSystemInfo_Click(object sender, EventArgs e)
+        {
+            FrmMachineSystemInfo frm = new FrmMachineSystemInfo();
+            frm.MdiParent = this;
+            frm.WindowState = FormWindowState.Maximized;
+            frm.Show();
+        }
+
+        private void tsmiOperator_Click(object sender, EventArgs e)
+        {
+            using (FrmOperator frm = new FrmOperator())
+            {
+                frm.Owner = this;
+                frm.ShowDialog();
+            }
+        }
+
+        private void tsmiSellOut_Click(object sender, EventArgs e)
+        {
+            using (FrmMachineChoose frm = new FrmMachineChoose(Cmd.SELL_OUT))
+            {
+                frm.Owner = this;
+                frm.ShowDialog();
+            }
+        }
+
+        private void tsmiMachineClear_Click(object sender, EventArgs e)
+        {
+            if (DialogResult.OK != MessageBox.Show(this, "确认需要初始化机器吗？", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question))
+            {
+                return;
+            }
+            using (FrmMachineChoose frm = new FrmMachineChoose(Cmd.MACHINE_CLEAR))
+            {
+                frm.Owner = this;
+                frm.ShowDialog();
+            }
+        }
+
+        private void tsmiSellRefund_Click(object sender, EventArgs e)
+        {
+            using (FrmSellRefund frm = new FrmSellRefund())
+            {
+                frm.Owner = this;
+                frm.ShowDialog();
+            }
+        }
+
+        private void tsmiSellErrorRecord_Click(object sender, EventArgs e)
+        {
+            FrmSellErrorRecord frm = new FrmSellErrorRecord();
+            frm.MdiParent = this;
+            frm.WindowState = FormWindowState.Maximized;
+            frm.Show();
         }
 
         private void tsmiExit_Click(object sender, EventArgs e)
