@@ -34,6 +34,14 @@ namespace BrariFen
             this.tsmiWithdrawStat = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiSellStat = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiAllStat = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiMachine = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiMachineSearch = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiMachineSystemInfo = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiOperator = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiSellOut = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiMachineClear = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiSellRefund = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiSellErrorRecord = new System.Windows.Forms.ToolStripMenuItem();
             this.tssSystem = new System.Windows.Forms.ToolStripSeparator();
             this.tsmiExit = new System.Windows.Forms.ToolStripMenuItem();
             this.tsQuick = new System.Windows.Forms.ToolStrip();
@@ -78,6 +86,14 @@ namespace BrariFen
             this.tsmiWithdrawStat,
             this.tsmiSellStat,
             this.tsmiAllStat,
+            this.tsmiMachine,
+            this.tsmiMachineSearch,
+            this.tsmiMachineSystemInfo,
+            this.tsmiOperator,
+            this.tsmiSellOut,
+            this.tsmiMachineClear,
+            this.tsmiSellRefund,
+            this.tsmiSellErrorRecord,
             this.tssSystem,
             this.tsmiExit});
             this.tsmiSystem.Name = "tsmiSystem";
@@ -177,6 +193,54 @@ namespace BrariFen
             this.tsmiAllStat.Name = "tsmiAllStat";
             this.tsmiAllStat.Text = "所有记录统计";
             this.tsmiAllStat.Click += new System.EventHandler(this.tsmiAllStat_Click);
+            // 
+            // tsmiMachine
+            // 
+            this.tsmiMachine.Name = "tsmiMachine";
+            this.tsmiMachine.Text = "设备操作";
+            this.tsmiMachine.Click += new System.EventHandler(this.tsmiMachine_Click);
+            // 
+            // tsmiMachineSearch
+            // 
+            this.tsmiMachineSearch.Name = "tsmiMachineSearch";
+            this.tsmiMachineSearch.Text = "机器自动搜索";
+            this.tsmiMachineSearch.Click += new System.EventHandler(this.tsmiMachineSearch_Click);
+            // 
+            // tsmiMachineSystemInfo
+            // 
+            this.tsmiMachineSystemInfo.Name = "tsmiMachineSystemInfo";
+            this.tsmiMachineSystemInfo.Text = "设备信息";
+            this.tsmiMachineSystemInfo.Click += new System.EventHandler(this.tsmiMachineSystemInfo_Click);
+            // 
+            // tsmiOperator
+            // 
+            this.tsmiOperator.Name = "tsmiOperator";
+            this.tsmiOperator.Text = "操作员管理";
+            this.tsmiOperator.Click += new System.EventHandler(this.tsmiOperator_Click);
+            // 
+            // tsmiSellOut
+            // 
+            this.tsmiSellOut.Name = "tsmiSellOut";
+            this.tsmiSellOut.Text = "消费记录回收";
+            this.tsmiSellOut.Click += new System.EventHandler(this.tsmiSellOut_Click);
+            // 
+            // tsmiMachineClear
+            // 
+            this.tsmiMachineClear.Name = "tsmiMachineClear";
+            this.tsmiMachineClear.Text = "设备初始化";
+            this.tsmiMachineClear.Click += new System.EventHandler(this.tsmiMachineClear_Click);
+            // 
+            // tsmiSellRefund
+            // 
+            this.tsmiSellRefund.Name = "tsmiSellRefund";
+            this.tsmiSellRefund.Text = "纠错退款";
+            this.tsmiSellRefund.Click += new System.EventHandler(this.tsmiSellRefund_Click);
+            // 
+            // tsmiSellErrorRecord
+            // 
+            this.tsmiSellErrorRecord.Name = "tsmiSellErrorRecord";
+            this.tsmiSellErrorRecord.Text = "异常消费记录处理";
+            this.tsmiSellErrorRecord.Click += new System.EventHandler(this.tsmiSellErrorRecord_Click);
             // 
             // tsmiExit
             // 
@@ -293,6 +357,14 @@ namespace BrariFen
         private System.Windows.Forms.ToolStripMenuItem tsmiWithdrawStat;
         private System.Windows.Forms.ToolStripMenuItem tsmiSellStat;
         private System.Windows.Forms.ToolStripMenuItem tsmiAllStat;
+        private System.Windows.Forms.ToolStripMenuItem tsmiMachine;
+        private System.Windows.Forms.ToolStripMenuItem tsmiMachineSearch;
+        private System.Windows.Forms.ToolStripMenuItem tsmiMachineSystemInfo;
+        private System.Windows.Forms.ToolStripMenuItem tsmiOperator;
+        private System.Windows.Forms.ToolStripMenuItem tsmiSellOut;
+        private System.Windows.Forms.ToolStripMenuItem tsmiMachineClear;
+        private System.Windows.Forms.ToolStripMenuItem tsmiSellRefund;
+        private System.Windows.Forms.ToolStripMenuItem tsmiSellErrorRecord;
         private System.Windows.Forms.ToolStripSeparator tssSystem;
         private System.Windows.Forms.ToolStripMenuItem tsmiExit;
         private System.Windows.Forms.ToolStrip tsQuick;
