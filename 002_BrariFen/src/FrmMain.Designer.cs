@@ -24,6 +24,9 @@ namespace BrariFen
             this.tsmiUserPwd = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiPart = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiRechargeSet = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiReadCard = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiAmountRecharge = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiAmountWithdrawal = new System.Windows.Forms.ToolStripMenuItem();
             this.tssSystem = new System.Windows.Forms.ToolStripSeparator();
             this.tsmiExit = new System.Windows.Forms.ToolStripMenuItem();
             this.tsQuick = new System.Windows.Forms.ToolStrip();
@@ -58,6 +61,9 @@ namespace BrariFen
             this.tsmiUserPwd,
             this.tsmiPart,
             this.tsmiRechargeSet,
+            this.tsmiReadCard,
+            this.tsmiAmountRecharge,
+            this.tsmiAmountWithdrawal,
             this.tssSystem,
             this.tsmiExit});
             this.tsmiSystem.Name = "tsmiSystem";
@@ -98,6 +104,24 @@ namespace BrariFen
             this.tsmiRechargeSet.Name = "tsmiRechargeSet";
             this.tsmiRechargeSet.Text = "读卡器通讯设置";
             this.tsmiRechargeSet.Click += new System.EventHandler(this.tsmiRechargeSet_Click);
+            // 
+            // tsmiReadCard
+            // 
+            this.tsmiReadCard.Name = "tsmiReadCard";
+            this.tsmiReadCard.Text = "读卡";
+            this.tsmiReadCard.Click += new System.EventHandler(this.tsmiReadCard_Click);
+            // 
+            // tsmiAmountRecharge
+            // 
+            this.tsmiAmountRecharge.Name = "tsmiAmountRecharge";
+            this.tsmiAmountRecharge.Text = "写卡充值";
+            this.tsmiAmountRecharge.Click += new System.EventHandler(this.tsmiAmountRecharge_Click);
+            // 
+            // tsmiAmountWithdrawal
+            // 
+            this.tsmiAmountWithdrawal.Name = "tsmiAmountWithdrawal";
+            this.tsmiAmountWithdrawal.Text = "写卡取款";
+            this.tsmiAmountWithdrawal.Click += new System.EventHandler(this.tsmiAmountWithdrawal_Click);
             // 
             // tsmiExit
             // 
@@ -204,6 +228,9 @@ namespace BrariFen
         private System.Windows.Forms.ToolStripMenuItem tsmiUserPwd;
         private System.Windows.Forms.ToolStripMenuItem tsmiPart;
         private System.Windows.Forms.ToolStripMenuItem tsmiRechargeSet;
+        private System.Windows.Forms.ToolStripMenuItem tsmiReadCard;
+        private System.Windows.Forms.ToolStripMenuItem tsmiAmountRecharge;
+        private System.Windows.Forms.ToolStripMenuItem tsmiAmountWithdrawal;
         private System.Windows.Forms.ToolStripSeparator tssSystem;
         private System.Windows.Forms.ToolStripMenuItem tsmiExit;
         private System.Windows.Forms.ToolStrip tsQuick;

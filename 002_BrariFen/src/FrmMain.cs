@@ -101,6 +101,33 @@ namespace BrariFen
             }
         }
 
+        private void tsmiReadCard_Click(object sender, EventArgs e)
+        {
+            using (FrmReadCard frm = new FrmReadCard(0))
+            {
+                frm.Owner = this;
+                frm.ShowDialog();
+            }
+        }
+
+        private void tsmiAmountRecharge_Click(object sender, EventArgs e)
+        {
+            using (FrmAmountRecharge frm = new FrmAmountRecharge())
+            {
+                frm.Owner = this;
+                frm.ShowDialog();
+            }
+        }
+
+        private void tsmiAmountWithdrawal_Click(object sender, EventArgs e)
+        {
+            using (FrmAmountWithdrawal frm = new FrmAmountWithdrawal())
+            {
+                frm.Owner = this;
+                frm.ShowDialog();
+            }
+        }
+
         private void tsmiExit_Click(object sender, EventArgs e)
         {
             this.Close();
