@@ -24,6 +24,7 @@ namespace BrariFen
             this.tsmiUserPwd = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiPart = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiRechargeSet = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiMachineConfig = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiReadCard = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiAmountRecharge = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiAmountWithdrawal = new System.Windows.Forms.ToolStripMenuItem();
@@ -61,6 +62,7 @@ namespace BrariFen
             this.tsmiUserPwd,
             this.tsmiPart,
             this.tsmiRechargeSet,
+            this.tsmiMachineConfig,
             this.tsmiReadCard,
             this.tsmiAmountRecharge,
             this.tsmiAmountWithdrawal,
@@ -104,6 +106,12 @@ namespace BrariFen
             this.tsmiRechargeSet.Name = "tsmiRechargeSet";
             this.tsmiRechargeSet.Text = "读卡器通讯设置";
             this.tsmiRechargeSet.Click += new System.EventHandler(this.tsmiRechargeSet_Click);
+            // 
+            // tsmiMachineConfig
+            // 
+            this.tsmiMachineConfig.Name = "tsmiMachineConfig";
+            this.tsmiMachineConfig.Text = "设备参数";
+            this.tsmiMachineConfig.Click += new System.EventHandler(this.tsmiMachineConfig_Click);
             // 
             // tsmiReadCard
             // 
@@ -228,6 +236,7 @@ namespace BrariFen
         private System.Windows.Forms.ToolStripMenuItem tsmiUserPwd;
         private System.Windows.Forms.ToolStripMenuItem tsmiPart;
         private System.Windows.Forms.ToolStripMenuItem tsmiRechargeSet;
+        private System.Windows.Forms.ToolStripMenuItem tsmiMachineConfig;
         private System.Windows.Forms.ToolStripMenuItem tsmiReadCard;
         private System.Windows.Forms.ToolStripMenuItem tsmiAmountRecharge;
         private System.Windows.Forms.ToolStripMenuItem tsmiAmountWithdrawal;

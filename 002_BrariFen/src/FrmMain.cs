@@ -101,6 +101,13 @@ namespace BrariFen
             }
         }
 
+        private void tsmiMachineConfig_Click(object sender, EventArgs e)
+        {
+            FrmMachineConfig frm = new FrmMachineConfig();
+            frm.Owner = this;
+            frm.Show();
+        }
+
         private void tsmiReadCard_Click(object sender, EventArgs e)
         {
             using (FrmReadCard frm = new FrmReadCard(0))
