@@ -51,13 +51,7 @@ namespace BrariFen
             }
             txtGivingAmt.Text = "";
             btnSubmit.Enabled = false;
-            BackgroundWorker worker = new BackgroundWorker();
-            worker.DoWork += new DoWorkEventHandler(ReadWorker_DoWork);
-            worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(ReadWorker_RunWorkerCompleted);
-            worker.RunWorkerAsync();
-            frm = new FrmReadCardHint(true);
-            frm.Owner = this;
-            frm.ShowDialog();
+            runWorker(true, ReadWorker_DoWork, ReadWorker_RunWorkerCompleted);
         }
 
         private void ReadWorker_DoWork(object sender, DoWorkEventArgs e)
@@ -97,7 +91,6 @@ namespace BrariFen
 
         private void ReadWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            frm.Dispose();
             string msg = (string)e.Result;
             if (msg != "")
             {
@@ -166,13 +159,7 @@ namespace BrariFen
             {
                 return;
             }
-            BackgroundWorker worker = new BackgroundWorker();
-            worker.DoWork += new DoWorkEventHandler(SubmitWorker_DoWork);
-            worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(SubmitWorker_RunWorkerCompleted);
-            worker.RunWorkerAsync();
-            frm = new FrmReadCardHint(false);
-            frm.Owner = this;
-            frm.ShowDialog();
+            runWorker(false, SubmitWorker_DoWork, SubmitWorker_RunWorkerCompleted);
         }
 
         private void SubmitWorker_DoWork(object sender, DoWorkEventArgs e)
@@ -185,7 +172,6 @@ namespace BrariFen
 
         private void SubmitWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            frm.Dispose();
             object[] result = (object[])e.Result;
             string msg = (string)result[0];
             decimal givingAmt = (decimal)result[1];
@@ -201,6 +187,32 @@ namespace BrariFen
             cardInfo = null;
             btnSubmit.Enabled = false;
             MessageBox.Show(this, string.Format("充值成功！充值金额{0:f2}元，赠送金额{1:f2}元", amount, givingAmt), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        /// <summary>
+        /// 后台执行读卡/提交，期间显示等待提示框；提示框关闭后再处理结果
+        /// (在提示框的模态循环中再弹出消息框，Mono 下提示框的 ShowDialog 不再返回)
+        /// </summary>
+        private void runWorker(bool isRead, DoWorkEventHandler doWork, RunWorkerCompletedEventHandler completed)
+        {
+            RunWorkerCompletedEventArgs result = null;
+            BackgroundWorker worker = new BackgroundWorker();
+            worker.DoWork += doWork;
+            worker.RunWorkerCompleted += delegate(object sender, RunWorkerCompletedEventArgs e)
+            {
+                result = e;
+                frm.Close();
+            };
+            frm = new FrmReadCardHint(isRead);
+            frm.Owner = this;
+            // 提示框显示后才开始，结束时提示框一定已在模态循环中
+            frm.Shown += delegate(object sender, EventArgs e)
+            {
+                worker.RunWorkerAsync();
+            };
+            frm.ShowDialog();
+            frm.Dispose();
+            completed(this, result);
         }
 
         private void btnExit_Click(object sender, EventArgs e)

@@ -351,7 +351,7 @@ namespace BrariFen
             // 
             // btnReadCard
             // 
-            this.btnReadCard.Location = new System.Drawing.Point(230, 332);
+            this.btnReadCard.Location = new System.Drawing.Point(230, 336);
             this.btnReadCard.Name = "btnReadCard";
             this.btnReadCard.Size = new System.Drawing.Size(75, 25);
             this.btnReadCard.Text = "读卡";
@@ -360,7 +360,7 @@ namespace BrariFen
             // 
             // btnExit
             // 
-            this.btnExit.Location = new System.Drawing.Point(340, 332);
+            this.btnExit.Location = new System.Drawing.Point(340, 336);
             this.btnExit.Name = "btnExit";
             this.btnExit.Size = new System.Drawing.Size(75, 25);
             this.btnExit.Text = "关闭";
@@ -371,7 +371,7 @@ namespace BrariFen
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(650, 360);
+            this.ClientSize = new System.Drawing.Size(650, 372);
             this.Controls.Add(this.gbCard);
             this.Controls.Add(this.gbAmount);
             this.Controls.Add(this.gbSubsidy);

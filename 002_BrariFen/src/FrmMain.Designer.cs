@@ -28,6 +28,8 @@ namespace BrariFen
             this.tsmiReadCard = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiAmountRecharge = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiAmountWithdrawal = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiBackList = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiSubsidy = new System.Windows.Forms.ToolStripMenuItem();
             this.tssSystem = new System.Windows.Forms.ToolStripSeparator();
             this.tsmiExit = new System.Windows.Forms.ToolStripMenuItem();
             this.tsQuick = new System.Windows.Forms.ToolStrip();
@@ -66,6 +68,8 @@ namespace BrariFen
             this.tsmiReadCard,
             this.tsmiAmountRecharge,
             this.tsmiAmountWithdrawal,
+            this.tsmiBackList,
+            this.tsmiSubsidy,
             this.tssSystem,
             this.tsmiExit});
             this.tsmiSystem.Name = "tsmiSystem";
@@ -130,6 +134,18 @@ namespace BrariFen
             this.tsmiAmountWithdrawal.Name = "tsmiAmountWithdrawal";
             this.tsmiAmountWithdrawal.Text = "写卡取款";
             this.tsmiAmountWithdrawal.Click += new System.EventHandler(this.tsmiAmountWithdrawal_Click);
+            // 
+            // tsmiBackList
+            // 
+            this.tsmiBackList.Name = "tsmiBackList";
+            this.tsmiBackList.Text = "黑名单列表";
+            this.tsmiBackList.Click += new System.EventHandler(this.tsmiBackList_Click);
+            // 
+            // tsmiSubsidy
+            // 
+            this.tsmiSubsidy.Name = "tsmiSubsidy";
+            this.tsmiSubsidy.Text = "补贴管理";
+            this.tsmiSubsidy.Click += new System.EventHandler(this.tsmiSubsidy_Click);
             // 
             // tsmiExit
             // 
@@ -240,6 +256,8 @@ namespace BrariFen
         private System.Windows.Forms.ToolStripMenuItem tsmiReadCard;
         private System.Windows.Forms.ToolStripMenuItem tsmiAmountRecharge;
         private System.Windows.Forms.ToolStripMenuItem tsmiAmountWithdrawal;
+        private System.Windows.Forms.ToolStripMenuItem tsmiBackList;
+        private System.Windows.Forms.ToolStripMenuItem tsmiSubsidy;
         private System.Windows.Forms.ToolStripSeparator tssSystem;
         private System.Windows.Forms.ToolStripMenuItem tsmiExit;
         private System.Windows.Forms.ToolStrip tsQuick;

@@ -135,6 +135,23 @@ namespace BrariFen
             }
         }
 
+        private void tsmiBackList_Click(object sender, EventArgs e)
+        {
+            using (FrmBackList frm = new FrmBackList())
+            {
+                frm.Owner = this;
+                frm.ShowDialog();
+            }
+        }
+
+        private void tsmiSubsidy_Click(object sender, EventArgs e)
+        {
+            FrmSubsidy frm = new FrmSubsidy();
+            frm.MdiParent = this;
+            frm.WindowState = FormWindowState.Maximized;
+            frm.Show();
+        }
+
         private void tsmiExit_Click(object sender, EventArgs e)
         {
             this.Close();

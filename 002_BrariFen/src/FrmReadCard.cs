@@ -65,13 +65,7 @@ namespace BrariFen
                 }
             }
             btnSubmit.Enabled = false;
-            BackgroundWorker worker = new BackgroundWorker();
-            worker.DoWork += new DoWorkEventHandler(ReadWorker_DoWork);
-            worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(ReadWorker_RunWorkerCompleted);
-            worker.RunWorkerAsync();
-            frm = new FrmReadCardHint(true);
-            frm.Owner = this;
-            frm.ShowDialog();
+            runWorker(true, ReadWorker_DoWork, ReadWorker_RunWorkerCompleted);
         }
 
         private void ReadWorker_DoWork(object sender, DoWorkEventArgs e)
@@ -93,7 +87,6 @@ namespace BrariFen
 
         private void ReadWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            frm.Dispose();
             string msg = (string)e.Result;
             if (msg != "")
             {
@@ -135,13 +128,7 @@ namespace BrariFen
             {
                 return;
             }
-            BackgroundWorker worker = new BackgroundWorker();
-            worker.DoWork += new DoWorkEventHandler(SubmitWorker_DoWork);
-            worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(SubmitWorker_RunWorkerCompleted);
-            worker.RunWorkerAsync();
-            frm = new FrmReadCardHint(false);
-            frm.Owner = this;
-            frm.ShowDialog();
+            runWorker(false, SubmitWorker_DoWork, SubmitWorker_RunWorkerCompleted);
         }
 
         private void SubmitWorker_DoWork(object sender, DoWorkEventArgs e)
@@ -173,7 +160,6 @@ namespace BrariFen
 
         private void SubmitWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            frm.Dispose();
             string msg = (string)e.Result;
             if (msg != "")
             {
@@ -182,6 +168,32 @@ namespace BrariFen
             }
             MessageBox.Show(this, btnSubmit.Text + "成功", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
             this.DialogResult = DialogResult.OK;
+        }
+
+        /// <summary>
+        /// 后台执行读卡/提交，期间显示等待提示框；提示框关闭后再处理结果
+        /// (在提示框的模态循环中再弹出消息框，Mono 下提示框的 ShowDialog 不再返回)
+        /// </summary>
+        private void runWorker(bool isRead, DoWorkEventHandler doWork, RunWorkerCompletedEventHandler completed)
+        {
+            RunWorkerCompletedEventArgs result = null;
+            BackgroundWorker worker = new BackgroundWorker();
+            worker.DoWork += doWork;
+            worker.RunWorkerCompleted += delegate(object sender, RunWorkerCompletedEventArgs e)
+            {
+                result = e;
+                frm.Close();
+            };
+            frm = new FrmReadCardHint(isRead);
+            frm.Owner = this;
+            // 提示框显示后才开始，结束时提示框一定已在模态循环中
+            frm.Shown += delegate(object sender, EventArgs e)
+            {
+                worker.RunWorkerAsync();
+            };
+            frm.ShowDialog();
+            frm.Dispose();
+            completed(this, result);
         }
 
         private void btnExit_Click(object sender, EventArgs e)
