@@ -42,6 +42,11 @@ namespace BrariFen
             this.tsmiMachineClear = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiSellRefund = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiSellErrorRecord = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiReadCard = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiAmountRecharge = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiAmountWithdrawal = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiBackList = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiSubsidy = new System.Windows.Forms.ToolStripMenuItem();
             this.tssSystem = new System.Windows.Forms.ToolStripSeparator();
             this.tsmiExit = new System.Windows.Forms.ToolStripMenuItem();
             this.tsQuick = new System.Windows.Forms.ToolStrip();
@@ -94,6 +99,11 @@ namespace BrariFen
             this.tsmiMachineClear,
             this.tsmiSellRefund,
             this.tsmiSellErrorRecord,
+            this.tsmiReadCard,
+            this.tsmiAmountRecharge,
+            this.tsmiAmountWithdrawal,
+            this.tsmiBackList,
+            this.tsmiSubsidy,
             this.tssSystem,
             this.tsmiExit});
             this.tsmiSystem.Name = "tsmiSystem";
@@ -242,6 +252,36 @@ namespace BrariFen
             this.tsmiSellErrorRecord.Text = "异常消费记录处理";
             this.tsmiSellErrorRecord.Click += new System.EventHandler(this.tsmiSellErrorRecord_Click);
             // 
+            // tsmiReadCard
+            // 
+            this.tsmiReadCard.Name = "tsmiReadCard";
+            this.tsmiReadCard.Text = "读卡";
+            this.tsmiReadCard.Click += new System.EventHandler(this.tsmiReadCard_Click);
+            // 
+            // tsmiAmountRecharge
+            // 
+            this.tsmiAmountRecharge.Name = "tsmiAmountRecharge";
+            this.tsmiAmountRecharge.Text = "写卡充值";
+            this.tsmiAmountRecharge.Click += new System.EventHandler(this.tsmiAmountRecharge_Click);
+            // 
+            // tsmiAmountWithdrawal
+            // 
+            this.tsmiAmountWithdrawal.Name = "tsmiAmountWithdrawal";
+            this.tsmiAmountWithdrawal.Text = "写卡取款";
+            this.tsmiAmountWithdrawal.Click += new System.EventHandler(this.tsmiAmountWithdrawal_Click);
+            // 
+            // tsmiBackList
+            // 
+            this.tsmiBackList.Name = "tsmiBackList";
+            this.tsmiBackList.Text = "黑名单列表";
+            this.tsmiBackList.Click += new System.EventHandler(this.tsmiBackList_Click);
+            // 
+            // tsmiSubsidy
+            // 
+            this.tsmiSubsidy.Name = "tsmiSubsidy";
+            this.tsmiSubsidy.Text = "补贴管理";
+            this.tsmiSubsidy.Click += new System.EventHandler(this.tsmiSubsidy_Click);
+            // 
             // tsmiExit
             // 
             this.tsmiExit.Name = "tsmiExit";
@@ -365,6 +405,11 @@ namespace BrariFen
         private System.Windows.Forms.ToolStripMenuItem tsmiMachineClear;
         private System.Windows.Forms.ToolStripMenuItem tsmiSellRefund;
         private System.Windows.Forms.ToolStripMenuItem tsmiSellErrorRecord;
+        private System.Windows.Forms.ToolStripMenuItem tsmiReadCard;
+        private System.Windows.Forms.ToolStripMenuItem tsmiAmountRecharge;
+        private System.Windows.Forms.ToolStripMenuItem tsmiAmountWithdrawal;
+        private System.Windows.Forms.ToolStripMenuItem tsmiBackList;
+        private System.Windows.Forms.ToolStripMenuItem tsmiSubsidy;
         private System.Windows.Forms.ToolStripSeparator tssSystem;
         private System.Windows.Forms.ToolStripMenuItem tsmiExit;
         private System.Windows.Forms.ToolStrip tsQuick;

@@ -235,6 +235,50 @@ namespace BrariFen
             frm.Show();
         }
 
+        private void tsmiReadCard_Click(object sender, EventArgs e)
+        {
+            using (FrmReadCard frm = new FrmReadCard(0))
+            {
+                frm.Owner = this;
+                frm.ShowDialog();
+            }
+        }
+
+        private void tsmiAmountRecharge_Click(object sender, EventArgs e)
+        {
+            using (FrmAmountRecharge frm = new FrmAmountRecharge())
+            {
+                frm.Owner = this;
+                frm.ShowDialog();
+            }
+        }
+
+        private void tsmiAmountWithdrawal_Click(object sender, EventArgs e)
+        {
+            using (FrmAmountWithdrawal frm = new FrmAmountWithdrawal())
+            {
+                frm.Owner = this;
+                frm.ShowDialog();
+            }
+        }
+
+        private void tsmiBackList_Click(object sender, EventArgs e)
+        {
+            using (FrmBackList frm = new FrmBackList())
+            {
+                frm.Owner = this;
+                frm.ShowDialog();
+            }
+        }
+
+        private void tsmiSubsidy_Click(object sender, EventArgs e)
+        {
+            FrmSubsidy frm = new FrmSubsidy();
+            frm.MdiParent = this;
+            frm.WindowState = FormWindowState.Maximized;
+            frm.Show();
+        }
+
         private void tsmiExit_Click(object sender, EventArgs e)
         {
             this.Close();
