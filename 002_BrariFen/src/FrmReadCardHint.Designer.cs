@@ -6,6 +6,14 @@ namespace BrariFen
 
         protected override void Dispose(bool disposing)
         {
+            // 调用者在后台任务完成时释放仍在模态显示的提示框，随后再弹出消息框；Mono下提示框的
+            // ShowDialog因此不再返回。故先关闭提示框，待其模态循环结束后再释放
+            if (disposing && Modal && Visible)
+            {
+                disposePending = true;
+                this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+                return;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
