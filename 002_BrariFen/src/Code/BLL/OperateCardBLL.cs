@@ -278,7 +278,7 @@ namespace BrariFen.Code.BLL
                 }
 
                 /* 将原有卡号添加到黑名单 */
-                saveBackList(tran, dbPerson.CardNum);
+                if (dbPerson.CardNum != 0) saveBackList(tran, dbPerson.CardNum);
 
                 /* 添加消费机操作记录 */
                 saveOperateCard(tran, person.PersonNum, newCardNum, Global.CardOperateType.open);
