@@ -91,6 +91,11 @@ namespace BrariFen
                 }
                 cbDepartment.SelectedItem = person.Department;
             }
+            // 人员的级别超出当前设置的级别个数时仍可显示
+            for (int i = cbCardLevel.Items.Count + 1; i <= person.CardLevel && i <= Global.MAX_CARD_LEVEL; i++)
+            {
+                cbCardLevel.Items.Add(Person.CardLevelIntToString(i));
+            }
             if (person.CardLevel >= 1 && person.CardLevel <= cbCardLevel.Items.Count)
             {
                 cbCardLevel.SelectedIndex = person.CardLevel - 1;

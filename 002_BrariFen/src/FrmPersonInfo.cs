@@ -37,7 +37,14 @@ namespace BrariFen
                     cbDepartment.Items.Add(row["part_name"].ToString());
                 }
             }
-            for (int i = 1; i <= Global.MAX_CARD_LEVEL; i++)
+            // 卡级别个数取卡片设置，未设置时为最高级别数
+            CardSetting cardSetting = new CardSettingBLL().GetData(out msg);
+            int levelCount = Global.MAX_CARD_LEVEL;
+            if (msg == "" && cardSetting != null && cardSetting.CardLevel >= 1 && cardSetting.CardLevel <= Global.MAX_CARD_LEVEL)
+            {
+                levelCount = cardSetting.CardLevel;
+            }
+            for (int i = 1; i <= levelCount; i++)
             {
                 cbCardLevel.Items.Add(Person.CardLevelIntToString(i));
             }
@@ -102,6 +109,11 @@ namespace BrariFen
                 cbDepartment.Items.Add(person.Department);
             }
             cbDepartment.SelectedItem = person.Department;
+            // 人员的级别超出当前设置的级别个数时仍可显示
+            for (int i = cbCardLevel.Items.Count + 1; i <= person.CardLevel && i <= Global.MAX_CARD_LEVEL; i++)
+            {
+                cbCardLevel.Items.Add(Person.CardLevelIntToString(i));
+            }
             if (person.CardLevel >= 1 && person.CardLevel <= cbCardLevel.Items.Count)
             {
                 cbCardLevel.SelectedIndex = person.CardLevel - 1;
