@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using BrariFen.Protocol.Consume;
 
 namespace BrariFen
 {
@@ -105,6 +106,176 @@ namespace BrariFen
         {
             FrmMachineConfig frm = new FrmMachineConfig();
             frm.Owner = this;
+            frm.Show();
+        }
+
+        //记录明细、统计窗体（首页加入前暂由系统菜单打开）
+        private void showReport(Form frm)
+        {
+            frm.MdiParent = this;
+            frm.WindowState = FormWindowState.Maximized;
+            frm.Show();
+        }
+
+        private void tsmiRechargeRecord_Click(object sender, EventArgs e)
+        {
+            showReport(new FrmChangeAmtRecord(0));
+        }
+
+        private void tsmiWithdrawRecord_Click(object sender, EventArgs e)
+        {
+            showReport(new FrmChangeAmtRecord(1));
+        }
+
+        private void tsmiSellRecord_Click(object sender, EventArgs e)
+        {
+            showReport(new FrmSellRecord());
+        }
+
+        private void tsmiAllRecord_Click(object sender, EventArgs e)
+        {
+            showReport(new FrmOperateAllRecord());
+        }
+
+        private void tsmiCardRecord_Click(object sender, EventArgs e)
+        {
+            showReport(new FrmOperateCardRecord());
+        }
+
+        private void tsmiRechargeStat_Click(object sender, EventArgs e)
+        {
+            showReport(new FrmChangeAmtStatistics(0));
+        }
+
+        private void tsmiWithdrawStat_Click(object sender, EventArgs e)
+        {
+            showReport(new FrmChangeAmtStatistics(1));
+        }
+
+        private void tsmiSellStat_Click(object sender, EventArgs e)
+        {
+            showReport(new FrmSellStatistics());
+        }
+
+        private void tsmiAllStat_Click(object sender, EventArgs e)
+        {
+            showReport(new FrmOperateAllStatistics());
+        }
+
+        private void tsmiMachine_Click(object sender, EventArgs e)
+        {
+            FrmMachine frm = new FrmMachine();
+            frm.MdiParent = this;
+            frm.WindowState = FormWindowState.Maximized;
+            frm.Show();
+        }
+
+        private void tsmiMachineSearch_Click(object sender, EventArgs e)
+        {
+            using (FrmMachineSearch frm = new FrmMachineSearch())
+            {
+                frm.Owner = this;
+                frm.ShowDialog();
+            }
+        }
+
+        private void tsmiMachineSystemInfo_Click(object sender, EventArgs e)
+        {
+            FrmMachineSystemInfo frm = new FrmMachineSystemInfo();
+            frm.MdiParent = this;
+            frm.WindowState = FormWindowState.Maximized;
+            frm.Show();
+        }
+
+        private void tsmiOperator_Click(object sender, EventArgs e)
+        {
+            using (FrmOperator frm = new FrmOperator())
+            {
+                frm.Owner = this;
+                frm.ShowDialog();
+            }
+        }
+
+        private void tsmiSellOut_Click(object sender, EventArgs e)
+        {
+            using (FrmMachineChoose frm = new FrmMachineChoose(Cmd.SELL_OUT))
+            {
+                frm.Owner = this;
+                frm.ShowDialog();
+            }
+        }
+
+        private void tsmiMachineClear_Click(object sender, EventArgs e)
+        {
+            if (DialogResult.OK != MessageBox.Show(this, "确认需要初始化机器吗？", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question))
+            {
+                return;
+            }
+            using (FrmMachineChoose frm = new FrmMachineChoose(Cmd.MACHINE_CLEAR))
+            {
+                frm.Owner = this;
+                frm.ShowDialog();
+            }
+        }
+
+        private void tsmiSellRefund_Click(object sender, EventArgs e)
+        {
+            using (FrmSellRefund frm = new FrmSellRefund())
+            {
+                frm.Owner = this;
+                frm.ShowDialog();
+            }
+        }
+
+        private void tsmiSellErrorRecord_Click(object sender, EventArgs e)
+        {
+            FrmSellErrorRecord frm = new FrmSellErrorRecord();
+            frm.MdiParent = this;
+            frm.WindowState = FormWindowState.Maximized;
+            frm.Show();
+        }
+
+        private void tsmiReadCard_Click(object sender, EventArgs e)
+        {
+            using (FrmReadCard frm = new FrmReadCard(0))
+            {
+                frm.Owner = this;
+                frm.ShowDialog();
+            }
+        }
+
+        private void tsmiAmountRecharge_Click(object sender, EventArgs e)
+        {
+            using (FrmAmountRecharge frm = new FrmAmountRecharge())
+            {
+                frm.Owner = this;
+                frm.ShowDialog();
+            }
+        }
+
+        private void tsmiAmountWithdrawal_Click(object sender, EventArgs e)
+        {
+            using (FrmAmountWithdrawal frm = new FrmAmountWithdrawal())
+            {
+                frm.Owner = this;
+                frm.ShowDialog();
+            }
+        }
+
+        private void tsmiBackList_Click(object sender, EventArgs e)
+        {
+            using (FrmBackList frm = new FrmBackList())
+            {
+                frm.Owner = this;
+                frm.ShowDialog();
+            }
+        }
+
+        private void tsmiSubsidy_Click(object sender, EventArgs e)
+        {
+            FrmSubsidy frm = new FrmSubsidy();
+            frm.MdiParent = this;
+            frm.WindowState = FormWindowState.Maximized;
             frm.Show();
         }
 
