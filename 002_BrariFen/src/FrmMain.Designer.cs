@@ -47,6 +47,7 @@ namespace BrariFen
             this.tsmiAmountWithdrawal = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiBackList = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiSubsidy = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiPerson = new System.Windows.Forms.ToolStripMenuItem();
             this.tssSystem = new System.Windows.Forms.ToolStripSeparator();
             this.tsmiExit = new System.Windows.Forms.ToolStripMenuItem();
             this.tsQuick = new System.Windows.Forms.ToolStrip();
@@ -104,6 +105,7 @@ namespace BrariFen
             this.tsmiAmountWithdrawal,
             this.tsmiBackList,
             this.tsmiSubsidy,
+            this.tsmiPerson,
             this.tssSystem,
             this.tsmiExit});
             this.tsmiSystem.Name = "tsmiSystem";
@@ -282,6 +284,12 @@ namespace BrariFen
             this.tsmiSubsidy.Text = "补贴管理";
             this.tsmiSubsidy.Click += new System.EventHandler(this.tsmiSubsidy_Click);
             // 
+            // tsmiPerson
+            // 
+            this.tsmiPerson.Name = "tsmiPerson";
+            this.tsmiPerson.Text = "人员操作";
+            this.tsmiPerson.Click += new System.EventHandler(this.tsmiPerson_Click);
+            // 
             // tsmiExit
             // 
             this.tsmiExit.Name = "tsmiExit";
@@ -410,6 +418,7 @@ namespace BrariFen
         private System.Windows.Forms.ToolStripMenuItem tsmiAmountWithdrawal;
         private System.Windows.Forms.ToolStripMenuItem tsmiBackList;
         private System.Windows.Forms.ToolStripMenuItem tsmiSubsidy;
+        private System.Windows.Forms.ToolStripMenuItem tsmiPerson;
         private System.Windows.Forms.ToolStripSeparator tssSystem;
         private System.Windows.Forms.ToolStripMenuItem tsmiExit;
         private System.Windows.Forms.ToolStrip tsQuick;

@@ -279,6 +279,14 @@ namespace BrariFen
             frm.Show();
         }
 
+        private void tsmiPerson_Click(object sender, EventArgs e)
+        {
+            FrmPerson frm = new FrmPerson();
+            frm.MdiParent = this;
+            frm.WindowState = FormWindowState.Maximized;
+            frm.Show();
+        }
+
         private void tsmiExit_Click(object sender, EventArgs e)
         {
             this.Close();

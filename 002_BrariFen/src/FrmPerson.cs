@@ -326,9 +326,9 @@ namespace BrariFen
         private void tsbAdd_Click(object sender, EventArgs e)
         {
             FrmOpenCard frmOpenCard = null;
-            // When the grid is empty, cardNum stays 1, which takes the new-person path below.
+            // When no row is selected, cardNum stays 1, which takes the new-person path below.
             int cardNum = 1;
-            if (dgvPerson.Rows.Count != 0)
+            if (dgvPerson.SelectedRows.Count != 0)
              cardNum = Convert.ToInt32(dgvPerson.SelectedRows[0].Cells[1].Value.ToString());
             // A selected person without a card (card number 0) gets a card opened against their
             // existing record, instead of a new person being created.
@@ -418,7 +418,7 @@ namespace BrariFen
         {
             // Before any card is read, this refuses a person who has no card yet.
             var cardNum = 1;
-            if (dgvPerson.Rows.Count != 0)
+            if (dgvPerson.SelectedRows.Count != 0)
                 cardNum = Convert.ToInt32(dgvPerson.SelectedRows[0].Cells[1].Value.ToString());
             if (cardNum == 0)
             {
@@ -498,7 +498,7 @@ namespace BrariFen
         private void tsbUnlock_Click(object sender, EventArgs e)
         {
             var cardNum = 1;
-            if (dgvPerson.Rows.Count != 0)
+            if (dgvPerson.SelectedRows.Count != 0)
                 cardNum = Convert.ToInt32(dgvPerson.SelectedRows[0].Cells[1].Value.ToString());
             if (cardNum == 0)
             {
