@@ -95,9 +95,10 @@ namespace BrariFen
         private bool checkFrmExitst(string frmName)
         {
             // Looks for an open window whose Text is exactly frmName; the match is case- and
-            // space-sensitive. MDI children are searched first, then owned forms. The first match
-            // is brought forward, and the method returns true so the caller opens no second copy.
-            foreach (Form mdiForm in this.MdiChildren)
+            // space-sensitive. The main window's MDI children are searched first, then the windows
+            // it owns. The first match is brought forward, and the method returns true so the
+            // caller opens no second copy.
+            foreach (Form mdiForm in Global.frmMain.MdiChildren)
             {
                 if (mdiForm.Text.ToString() == frmName)
                 {
@@ -113,7 +114,7 @@ namespace BrariFen
                 }
             }
 
-            foreach (Form frm in this.OwnedForms)
+            foreach (Form frm in Global.frmMain.OwnedForms)
             {
                 if (frm.Text.ToString() == frmName)
                 {

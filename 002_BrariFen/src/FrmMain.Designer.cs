@@ -21,33 +21,6 @@ namespace BrariFen
             this.tsmiDesktop = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiReportSet = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiCardPass = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmiUserPwd = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmiPart = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmiRechargeSet = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmiMachineConfig = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmiRechargeRecord = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmiWithdrawRecord = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmiSellRecord = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmiAllRecord = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmiCardRecord = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmiRechargeStat = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmiWithdrawStat = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmiSellStat = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmiAllStat = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmiMachine = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmiMachineSearch = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmiMachineSystemInfo = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmiOperator = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmiSellOut = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmiMachineClear = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmiSellRefund = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmiSellErrorRecord = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmiReadCard = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmiAmountRecharge = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmiAmountWithdrawal = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmiBackList = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmiSubsidy = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmiPerson = new System.Windows.Forms.ToolStripMenuItem();
             this.tssSystem = new System.Windows.Forms.ToolStripSeparator();
             this.tsmiExit = new System.Windows.Forms.ToolStripMenuItem();
             this.tsQuick = new System.Windows.Forms.ToolStrip();
@@ -79,33 +52,6 @@ namespace BrariFen
             this.tsmiDesktop,
             this.tsmiReportSet,
             this.tsmiCardPass,
-            this.tsmiUserPwd,
-            this.tsmiPart,
-            this.tsmiRechargeSet,
-            this.tsmiMachineConfig,
-            this.tsmiRechargeRecord,
-            this.tsmiWithdrawRecord,
-            this.tsmiSellRecord,
-            this.tsmiAllRecord,
-            this.tsmiCardRecord,
-            this.tsmiRechargeStat,
-            this.tsmiWithdrawStat,
-            this.tsmiSellStat,
-            this.tsmiAllStat,
-            this.tsmiMachine,
-            this.tsmiMachineSearch,
-            this.tsmiMachineSystemInfo,
-            this.tsmiOperator,
-            this.tsmiSellOut,
-            this.tsmiMachineClear,
-            this.tsmiSellRefund,
-            this.tsmiSellErrorRecord,
-            this.tsmiReadCard,
-            this.tsmiAmountRecharge,
-            this.tsmiAmountWithdrawal,
-            this.tsmiBackList,
-            this.tsmiSubsidy,
-            this.tsmiPerson,
             this.tssSystem,
             this.tsmiExit});
             this.tsmiSystem.Name = "tsmiSystem";
@@ -128,167 +74,6 @@ namespace BrariFen
             this.tsmiCardPass.Name = "tsmiCardPass";
             this.tsmiCardPass.Text = "制作授权卡";
             this.tsmiCardPass.Click += new System.EventHandler(this.tsmiCardPass_Click);
-            // 
-            // tsmiUserPwd
-            // 
-            this.tsmiUserPwd.Name = "tsmiUserPwd";
-            this.tsmiUserPwd.Text = "修改密码";
-            this.tsmiUserPwd.Click += new System.EventHandler(this.tsmiUserPwd_Click);
-            // 
-            // tsmiPart
-            // 
-            this.tsmiPart.Name = "tsmiPart";
-            this.tsmiPart.Text = "部门管理";
-            this.tsmiPart.Click += new System.EventHandler(this.tsmiPart_Click);
-            // 
-            // tsmiRechargeSet
-            // 
-            this.tsmiRechargeSet.Name = "tsmiRechargeSet";
-            this.tsmiRechargeSet.Text = "读卡器通讯设置";
-            this.tsmiRechargeSet.Click += new System.EventHandler(this.tsmiRechargeSet_Click);
-            // 
-            // tsmiMachineConfig
-            // 
-            this.tsmiMachineConfig.Name = "tsmiMachineConfig";
-            this.tsmiMachineConfig.Text = "设备参数";
-            this.tsmiMachineConfig.Click += new System.EventHandler(this.tsmiMachineConfig_Click);
-            // tsmiRechargeRecord
-            // 
-            this.tsmiRechargeRecord.Name = "tsmiRechargeRecord";
-            this.tsmiRechargeRecord.Text = "充值记录明细";
-            this.tsmiRechargeRecord.Click += new System.EventHandler(this.tsmiRechargeRecord_Click);
-            // 
-            // tsmiWithdrawRecord
-            // 
-            this.tsmiWithdrawRecord.Name = "tsmiWithdrawRecord";
-            this.tsmiWithdrawRecord.Text = "取款记录明细";
-            this.tsmiWithdrawRecord.Click += new System.EventHandler(this.tsmiWithdrawRecord_Click);
-            // 
-            // tsmiSellRecord
-            // 
-            this.tsmiSellRecord.Name = "tsmiSellRecord";
-            this.tsmiSellRecord.Text = "消费记录明细";
-            this.tsmiSellRecord.Click += new System.EventHandler(this.tsmiSellRecord_Click);
-            // 
-            // tsmiAllRecord
-            // 
-            this.tsmiAllRecord.Name = "tsmiAllRecord";
-            this.tsmiAllRecord.Text = "所有记录明细";
-            this.tsmiAllRecord.Click += new System.EventHandler(this.tsmiAllRecord_Click);
-            // 
-            // tsmiCardRecord
-            // 
-            this.tsmiCardRecord.Name = "tsmiCardRecord";
-            this.tsmiCardRecord.Text = "卡操作明细";
-            this.tsmiCardRecord.Click += new System.EventHandler(this.tsmiCardRecord_Click);
-            // 
-            // tsmiRechargeStat
-            // 
-            this.tsmiRechargeStat.Name = "tsmiRechargeStat";
-            this.tsmiRechargeStat.Text = "充值记录统计";
-            this.tsmiRechargeStat.Click += new System.EventHandler(this.tsmiRechargeStat_Click);
-            // 
-            // tsmiWithdrawStat
-            // 
-            this.tsmiWithdrawStat.Name = "tsmiWithdrawStat";
-            this.tsmiWithdrawStat.Text = "取款记录统计";
-            this.tsmiWithdrawStat.Click += new System.EventHandler(this.tsmiWithdrawStat_Click);
-            // 
-            // tsmiSellStat
-            // 
-            this.tsmiSellStat.Name = "tsmiSellStat";
-            this.tsmiSellStat.Text = "消费记录统计";
-            this.tsmiSellStat.Click += new System.EventHandler(this.tsmiSellStat_Click);
-            // 
-            // tsmiAllStat
-            // 
-            this.tsmiAllStat.Name = "tsmiAllStat";
-            this.tsmiAllStat.Text = "所有记录统计";
-            this.tsmiAllStat.Click += new System.EventHandler(this.tsmiAllStat_Click);
-            // 
-            // tsmiMachine
-            // 
-            this.tsmiMachine.Name = "tsmiMachine";
-            this.tsmiMachine.Text = "设备操作";
-            this.tsmiMachine.Click += new System.EventHandler(this.tsmiMachine_Click);
-            // 
-            // tsmiMachineSearch
-            // 
-            this.tsmiMachineSearch.Name = "tsmiMachineSearch";
-            this.tsmiMachineSearch.Text = "机器自动搜索";
-            this.tsmiMachineSearch.Click += new System.EventHandler(this.tsmiMachineSearch_Click);
-            // 
-            // tsmiMachineSystemInfo
-            // 
-            this.tsmiMachineSystemInfo.Name = "tsmiMachineSystemInfo";
-            this.tsmiMachineSystemInfo.Text = "设备信息";
-            this.tsmiMachineSystemInfo.Click += new System.EventHandler(this.tsmiMachineSystemInfo_Click);
-            // 
-            // tsmiOperator
-            // 
-            this.tsmiOperator.Name = "tsmiOperator";
-            this.tsmiOperator.Text = "操作员管理";
-            this.tsmiOperator.Click += new System.EventHandler(this.tsmiOperator_Click);
-            // 
-            // tsmiSellOut
-            // 
-            this.tsmiSellOut.Name = "tsmiSellOut";
-            this.tsmiSellOut.Text = "消费记录回收";
-            this.tsmiSellOut.Click += new System.EventHandler(this.tsmiSellOut_Click);
-            // 
-            // tsmiMachineClear
-            // 
-            this.tsmiMachineClear.Name = "tsmiMachineClear";
-            this.tsmiMachineClear.Text = "设备初始化";
-            this.tsmiMachineClear.Click += new System.EventHandler(this.tsmiMachineClear_Click);
-            // 
-            // tsmiSellRefund
-            // 
-            this.tsmiSellRefund.Name = "tsmiSellRefund";
-            this.tsmiSellRefund.Text = "纠错退款";
-            this.tsmiSellRefund.Click += new System.EventHandler(this.tsmiSellRefund_Click);
-            // 
-            // tsmiSellErrorRecord
-            // 
-            this.tsmiSellErrorRecord.Name = "tsmiSellErrorRecord";
-            this.tsmiSellErrorRecord.Text = "异常消费记录处理";
-            this.tsmiSellErrorRecord.Click += new System.EventHandler(this.tsmiSellErrorRecord_Click);
-            // 
-            // tsmiReadCard
-            // 
-            this.tsmiReadCard.Name = "tsmiReadCard";
-            this.tsmiReadCard.Text = "读卡";
-            this.tsmiReadCard.Click += new System.EventHandler(this.tsmiReadCard_Click);
-            // 
-            // tsmiAmountRecharge
-            // 
-            this.tsmiAmountRecharge.Name = "tsmiAmountRecharge";
-            this.tsmiAmountRecharge.Text = "写卡充值";
-            this.tsmiAmountRecharge.Click += new System.EventHandler(this.tsmiAmountRecharge_Click);
-            // 
-            // tsmiAmountWithdrawal
-            // 
-            this.tsmiAmountWithdrawal.Name = "tsmiAmountWithdrawal";
-            this.tsmiAmountWithdrawal.Text = "写卡取款";
-            this.tsmiAmountWithdrawal.Click += new System.EventHandler(this.tsmiAmountWithdrawal_Click);
-            // 
-            // tsmiBackList
-            // 
-            this.tsmiBackList.Name = "tsmiBackList";
-            this.tsmiBackList.Text = "黑名单列表";
-            this.tsmiBackList.Click += new System.EventHandler(this.tsmiBackList_Click);
-            // 
-            // tsmiSubsidy
-            // 
-            this.tsmiSubsidy.Name = "tsmiSubsidy";
-            this.tsmiSubsidy.Text = "补贴管理";
-            this.tsmiSubsidy.Click += new System.EventHandler(this.tsmiSubsidy_Click);
-            // 
-            // tsmiPerson
-            // 
-            this.tsmiPerson.Name = "tsmiPerson";
-            this.tsmiPerson.Text = "人员操作";
-            this.tsmiPerson.Click += new System.EventHandler(this.tsmiPerson_Click);
             // 
             // tsmiExit
             // 
@@ -376,6 +161,7 @@ namespace BrariFen
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "消费管理系统";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmMain_FormClosing);
             this.Load += new System.EventHandler(this.FrmMain_Load);
             this.msMain.ResumeLayout(false);
             this.msMain.PerformLayout();
@@ -392,33 +178,6 @@ namespace BrariFen
         private System.Windows.Forms.ToolStripMenuItem tsmiDesktop;
         private System.Windows.Forms.ToolStripMenuItem tsmiReportSet;
         private System.Windows.Forms.ToolStripMenuItem tsmiCardPass;
-        private System.Windows.Forms.ToolStripMenuItem tsmiUserPwd;
-        private System.Windows.Forms.ToolStripMenuItem tsmiPart;
-        private System.Windows.Forms.ToolStripMenuItem tsmiRechargeSet;
-        private System.Windows.Forms.ToolStripMenuItem tsmiMachineConfig;
-        private System.Windows.Forms.ToolStripMenuItem tsmiRechargeRecord;
-        private System.Windows.Forms.ToolStripMenuItem tsmiWithdrawRecord;
-        private System.Windows.Forms.ToolStripMenuItem tsmiSellRecord;
-        private System.Windows.Forms.ToolStripMenuItem tsmiAllRecord;
-        private System.Windows.Forms.ToolStripMenuItem tsmiCardRecord;
-        private System.Windows.Forms.ToolStripMenuItem tsmiRechargeStat;
-        private System.Windows.Forms.ToolStripMenuItem tsmiWithdrawStat;
-        private System.Windows.Forms.ToolStripMenuItem tsmiSellStat;
-        private System.Windows.Forms.ToolStripMenuItem tsmiAllStat;
-        private System.Windows.Forms.ToolStripMenuItem tsmiMachine;
-        private System.Windows.Forms.ToolStripMenuItem tsmiMachineSearch;
-        private System.Windows.Forms.ToolStripMenuItem tsmiMachineSystemInfo;
-        private System.Windows.Forms.ToolStripMenuItem tsmiOperator;
-        private System.Windows.Forms.ToolStripMenuItem tsmiSellOut;
-        private System.Windows.Forms.ToolStripMenuItem tsmiMachineClear;
-        private System.Windows.Forms.ToolStripMenuItem tsmiSellRefund;
-        private System.Windows.Forms.ToolStripMenuItem tsmiSellErrorRecord;
-        private System.Windows.Forms.ToolStripMenuItem tsmiReadCard;
-        private System.Windows.Forms.ToolStripMenuItem tsmiAmountRecharge;
-        private System.Windows.Forms.ToolStripMenuItem tsmiAmountWithdrawal;
-        private System.Windows.Forms.ToolStripMenuItem tsmiBackList;
-        private System.Windows.Forms.ToolStripMenuItem tsmiSubsidy;
-        private System.Windows.Forms.ToolStripMenuItem tsmiPerson;
         private System.Windows.Forms.ToolStripSeparator tssSystem;
         private System.Windows.Forms.ToolStripMenuItem tsmiExit;
         private System.Windows.Forms.ToolStrip tsQuick;

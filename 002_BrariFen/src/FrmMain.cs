@@ -1,23 +1,43 @@
 using System;
 using System.Windows.Forms;
-using BrariFen.Protocol.Consume;
 
 namespace BrariFen
 {
     /// <summary>
-    /// 主窗体：MDI容器，菜单、快捷菜单与读卡器次数按桌面设置显示
+    /// 主窗体：MDI容器，以首页(FrmFirstEx)为桌面；菜单、快捷菜单与读卡器次数按桌面设置显示
     /// </summary>
     public partial class FrmMain : Form
     {
+        private FrmFirstEx frmFirst;
+
         public FrmMain()
         {
             InitializeComponent();
             Global.frmMain = this;
+            frmFirst = new FrmFirstEx(this);
+            // 菜单与快捷菜单沿用首页各按钮的处理方法
+            msMain.Items.AddRange(frmFirst.MenuGroups());
+            foreach (ToolStripMenuItem group in frmFirst.MenuGroups())
+            {
+                ToolStripDropDownButton button = new ToolStripDropDownButton(group.Text);
+                button.DisplayStyle = ToolStripItemDisplayStyle.Text;
+                ToolStripItem[] items = new ToolStripItem[group.DropDownItems.Count];
+                group.DropDownItems.CopyTo(items, 0);
+                button.DropDownItems.AddRange(items);
+                tsQuick.Items.Insert(tsQuick.Items.Count - 1, button);
+            }
         }
 
         private void FrmMain_Load(object sender, EventArgs e)
         {
             tsslUser.Text = "操作员：" + Global.userName;
+            // 桌面主题：设置后重启有效
+            if (Global.bMainImage)
+            {
+                frmFirst.MdiParent = this;
+                frmFirst.WindowState = FormWindowState.Maximized;
+                frmFirst.Show();
+            }
             ApplySetting();
         }
 
@@ -76,220 +96,16 @@ namespace BrariFen
             }
         }
 
-        private void tsmiUserPwd_Click(object sender, EventArgs e)
-        {
-            using (FrmUserEditPwd frm = new FrmUserEditPwd(1))
-            {
-                frm.Owner = this;
-                frm.ShowDialog();
-            }
-        }
-
-        private void tsmiPart_Click(object sender, EventArgs e)
-        {
-            FrmPart frm = new FrmPart();
-            frm.MdiParent = this;
-            frm.WindowState = FormWindowState.Maximized;
-            frm.Show();
-        }
-
-        private void tsmiRechargeSet_Click(object sender, EventArgs e)
-        {
-            using (FrmRechargeSet frm = new FrmRechargeSet())
-            {
-                frm.Owner = this;
-                frm.ShowDialog();
-            }
-        }
-
-        private void tsmiMachineConfig_Click(object sender, EventArgs e)
-        {
-            FrmMachineConfig frm = new FrmMachineConfig();
-            frm.Owner = this;
-            frm.Show();
-        }
-
-        //记录明细、统计窗体（首页加入前暂由系统菜单打开）
-        private void showReport(Form frm)
-        {
-            frm.MdiParent = this;
-            frm.WindowState = FormWindowState.Maximized;
-            frm.Show();
-        }
-
-        private void tsmiRechargeRecord_Click(object sender, EventArgs e)
-        {
-            showReport(new FrmChangeAmtRecord(0));
-        }
-
-        private void tsmiWithdrawRecord_Click(object sender, EventArgs e)
-        {
-            showReport(new FrmChangeAmtRecord(1));
-        }
-
-        private void tsmiSellRecord_Click(object sender, EventArgs e)
-        {
-            showReport(new FrmSellRecord());
-        }
-
-        private void tsmiAllRecord_Click(object sender, EventArgs e)
-        {
-            showReport(new FrmOperateAllRecord());
-        }
-
-        private void tsmiCardRecord_Click(object sender, EventArgs e)
-        {
-            showReport(new FrmOperateCardRecord());
-        }
-
-        private void tsmiRechargeStat_Click(object sender, EventArgs e)
-        {
-            showReport(new FrmChangeAmtStatistics(0));
-        }
-
-        private void tsmiWithdrawStat_Click(object sender, EventArgs e)
-        {
-            showReport(new FrmChangeAmtStatistics(1));
-        }
-
-        private void tsmiSellStat_Click(object sender, EventArgs e)
-        {
-            showReport(new FrmSellStatistics());
-        }
-
-        private void tsmiAllStat_Click(object sender, EventArgs e)
-        {
-            showReport(new FrmOperateAllStatistics());
-        }
-
-        private void tsmiMachine_Click(object sender, EventArgs e)
-        {
-            FrmMachine frm = new FrmMachine();
-            frm.MdiParent = this;
-            frm.WindowState = FormWindowState.Maximized;
-            frm.Show();
-        }
-
-        private void tsmiMachineSearch_Click(object sender, EventArgs e)
-        {
-            using (FrmMachineSearch frm = new FrmMachineSearch())
-            {
-                frm.Owner = this;
-                frm.ShowDialog();
-            }
-        }
-
-        private void tsmiMachineSystemInfo_Click(object sender, EventArgs e)
-        {
-            FrmMachineSystemInfo frm = new FrmMachineSystemInfo();
-            frm.MdiParent = this;
-            frm.WindowState = FormWindowState.Maximized;
-            frm.Show();
-        }
-
-        private void tsmiOperator_Click(object sender, EventArgs e)
-        {
-            using (FrmOperator frm = new FrmOperator())
-            {
-                frm.Owner = this;
-                frm.ShowDialog();
-            }
-        }
-
-        private void tsmiSellOut_Click(object sender, EventArgs e)
-        {
-            using (FrmMachineChoose frm = new FrmMachineChoose(Cmd.SELL_OUT))
-            {
-                frm.Owner = this;
-                frm.ShowDialog();
-            }
-        }
-
-        private void tsmiMachineClear_Click(object sender, EventArgs e)
-        {
-            if (DialogResult.OK != MessageBox.Show(this, "确认需要初始化机器吗？", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question))
-            {
-                return;
-            }
-            using (FrmMachineChoose frm = new FrmMachineChoose(Cmd.MACHINE_CLEAR))
-            {
-                frm.Owner = this;
-                frm.ShowDialog();
-            }
-        }
-
-        private void tsmiSellRefund_Click(object sender, EventArgs e)
-        {
-            using (FrmSellRefund frm = new FrmSellRefund())
-            {
-                frm.Owner = this;
-                frm.ShowDialog();
-            }
-        }
-
-        private void tsmiSellErrorRecord_Click(object sender, EventArgs e)
-        {
-            FrmSellErrorRecord frm = new FrmSellErrorRecord();
-            frm.MdiParent = this;
-            frm.WindowState = FormWindowState.Maximized;
-            frm.Show();
-        }
-
-        private void tsmiReadCard_Click(object sender, EventArgs e)
-        {
-            using (FrmReadCard frm = new FrmReadCard(0))
-            {
-                frm.Owner = this;
-                frm.ShowDialog();
-            }
-        }
-
-        private void tsmiAmountRecharge_Click(object sender, EventArgs e)
-        {
-            using (FrmAmountRecharge frm = new FrmAmountRecharge())
-            {
-                frm.Owner = this;
-                frm.ShowDialog();
-            }
-        }
-
-        private void tsmiAmountWithdrawal_Click(object sender, EventArgs e)
-        {
-            using (FrmAmountWithdrawal frm = new FrmAmountWithdrawal())
-            {
-                frm.Owner = this;
-                frm.ShowDialog();
-            }
-        }
-
-        private void tsmiBackList_Click(object sender, EventArgs e)
-        {
-            using (FrmBackList frm = new FrmBackList())
-            {
-                frm.Owner = this;
-                frm.ShowDialog();
-            }
-        }
-
-        private void tsmiSubsidy_Click(object sender, EventArgs e)
-        {
-            FrmSubsidy frm = new FrmSubsidy();
-            frm.MdiParent = this;
-            frm.WindowState = FormWindowState.Maximized;
-            frm.Show();
-        }
-
-        private void tsmiPerson_Click(object sender, EventArgs e)
-        {
-            FrmPerson frm = new FrmPerson();
-            frm.MdiParent = this;
-            frm.WindowState = FormWindowState.Maximized;
-            frm.Show();
-        }
-
         private void tsmiExit_Click(object sender, EventArgs e)
         {
             this.Close();
+        }
+
+        private void FrmMain_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // 首页拒绝自身的关闭，退出主窗体时解除
+            frmFirst.AllowClose();
+            e.Cancel = false;
         }
     }
 }
