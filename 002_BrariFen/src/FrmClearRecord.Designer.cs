@@ -34,7 +34,7 @@ namespace BrariFen
             this.btnClear.Location = new System.Drawing.Point(60, 70);
             this.btnClear.Name = "btnClear";
             this.btnClear.Size = new System.Drawing.Size(90, 28);
-            this.btnClear.TabIndex = 1;
+            this.btnClear.TabIndex = 2;
             this.btnClear.Text = "清除记录";
             this.btnClear.UseVisualStyleBackColor = true;
             this.btnClear.Click += new System.EventHandler(this.btnClear_Click);
@@ -44,7 +44,7 @@ namespace BrariFen
             this.btnNotClear.Location = new System.Drawing.Point(190, 70);
             this.btnNotClear.Name = "btnNotClear";
             this.btnNotClear.Size = new System.Drawing.Size(90, 28);
-            this.btnNotClear.TabIndex = 2;
+            this.btnNotClear.TabIndex = 1;
             this.btnNotClear.Text = "不清除";
             this.btnNotClear.UseVisualStyleBackColor = true;
             this.btnNotClear.Click += new System.EventHandler(this.btnNotClear_Click);

@@ -151,7 +151,7 @@ namespace BrariFen
             txtIp.Text = machine.Ip;
             txtPort.Text = machine.Port;
             cbComName.Text = machine.ComName;
-            cbBaudrate.Text = machine.Baudrate;
+            cbBaudrate.Text = machine.Baudrate != "" ? machine.Baudrate : "9600";
             setEditing(true);
             editId = machine.ID;
         }

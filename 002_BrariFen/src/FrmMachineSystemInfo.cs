@@ -41,7 +41,12 @@ namespace BrariFen
                 dt.Columns.Add(new DataColumn(item));
             }
             dgvMachine.DataSource = dt;
+            foreach (DataGridViewColumn column in dgvMachine.Columns)
+            {
+                column.Width = 80;
+            }
             dgvMachine.Columns["状态"].Width = 150;
+            dgvMachine.Columns["IP地址"].Width = 100;
             dgvMachine.Columns["机器时间"].Width = 150;
             dgvMachine.Columns["password"].Visible = false;
             dgvMachine.Columns["id"].Visible = false;

@@ -62,6 +62,9 @@ namespace BrariFen
             if (!editing)
             {
                 editId = 0;
+                txtNum.Text = "";
+                txtName.Text = "";
+                txtPassword.Text = "";
             }
         }
 

@@ -6,6 +6,10 @@ namespace BrariFen
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && closeBeforeDispose())
+            {
+                return;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
