@@ -283,17 +283,17 @@ namespace BrariFen
         private System.Windows.Forms.Label lblTo;
         private System.Windows.Forms.DateTimePicker dtpTo;
         private System.Windows.Forms.Label lblPersonNum;
-        private System.Windows.Forms.TextBox txtPersonNum;
+        protected System.Windows.Forms.TextBox txtPersonNum;
         private System.Windows.Forms.Label lblPersonName;
-        private System.Windows.Forms.TextBox txtPersonName;
+        protected System.Windows.Forms.TextBox txtPersonName;
         private System.Windows.Forms.Label lblCardNum;
         private System.Windows.Forms.TextBox txtCardNum;
         private System.Windows.Forms.Label lblPart;
-        private System.Windows.Forms.ComboBox cbbPart;
+        protected System.Windows.Forms.ComboBox cbbPart;
         private System.Windows.Forms.Label lblCardLevel;
-        private System.Windows.Forms.ComboBox cbCardLevel;
+        protected System.Windows.Forms.ComboBox cbCardLevel;
         private System.Windows.Forms.Label lblSellMode;
-        private System.Windows.Forms.ComboBox cbSellMode;
+        protected System.Windows.Forms.ComboBox cbSellMode;
         private System.Windows.Forms.Button btnQuery;
         private System.Windows.Forms.DataGridView dgvRecord;
     }

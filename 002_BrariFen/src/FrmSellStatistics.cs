@@ -26,29 +26,44 @@ namespace BrariFen
             cbSellMode.SelectedIndex = 0;
 
             dgvRecord.DataSource = ReportFormUtils.NewTable(ReportFormUtils.StatHeaders);
-            Global.Item_mask(dgvRecord, Global.sallStatFlag, 11);
+            Global.Item_mask(dgvRecord, StatFlag, 11);
             query();
         }
 
-        private void query()
+        /// <summary>
+        /// 报表项设置中本统计的显示列
+        /// </summary>
+        protected virtual int StatFlag
+        {
+            get { return Global.sallStatFlag; }
+        }
+
+        /// <summary>
+        /// 按界面上的条件统计
+        /// </summary>
+        protected virtual DataTable GetStatistics(out string msg, string dateFrom, string dateTo, uint cardNum)
         {
             SellStatisticsQuery sellStatisticsQuery = new SellStatisticsQuery();
-            string dateFrom, dateTo;
-            ReportFormUtils.GetDateRange(chkDate, dtpFrom, dtpTo, out dateFrom, out dateTo);
             sellStatisticsQuery.FromTime = dateFrom;
             sellStatisticsQuery.ToTime = dateTo;
             sellStatisticsQuery.PersonNum = txtPersonNum.Text.Trim();
             sellStatisticsQuery.PersonName = txtPersonName.Text.Trim();
             sellStatisticsQuery.Department = cbbPart.Text.Trim();
-            sellStatisticsQuery.CardNum = ReportFormUtils.ToUInt(txtCardNum);
+            sellStatisticsQuery.CardNum = cardNum;
             sellStatisticsQuery.CardLevel = cbCardLevel.SelectedIndex;
             sellStatisticsQuery.SellMode = cbSellMode.SelectedIndex;
             // 按人员编号升序
             sellStatisticsQuery.Order = 1;
             sellStatisticsQuery.IsAsc = true;
+            return new OperateMachineBLL().GetSellStatistics(out msg, sellStatisticsQuery);
+        }
 
+        private void query()
+        {
+            string dateFrom, dateTo;
+            ReportFormUtils.GetDateRange(chkDate, dtpFrom, dtpTo, out dateFrom, out dateTo);
             string msg;
-            DataTable dt = new OperateMachineBLL().GetSellStatistics(out msg, sellStatisticsQuery);
+            DataTable dt = GetStatistics(out msg, dateFrom, dateTo, ReportFormUtils.ToUInt(txtCardNum));
             if (msg != "")
             {
                 MessageBox.Show(this, msg, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
