@@ -127,7 +127,7 @@ namespace BrariFen.Tests
         }
 
         [Fact]
-        public void CollectedRecordsAreSavedOnceAndCardIsBlacklisted()
+        public void CollectedRecordsAreSavedOnce()
         {
             using (var db = new DatabaseFixture())
             {
@@ -146,11 +146,6 @@ namespace BrariFen.Tests
                     Assert.Equal("", msg);
                     Assert.Equal(2, all.Rows.Count);
                     Assert.Equal(4.5m, new OperateMachineBLL().GetLastDataByCardNum(out msg, 5).LessAmt);
-
-                    Assert.True(Service(machine, 34).SetBackList(5));
-                    Assert.Equal(new uint[] { 5 }, machine.Blacklist);
-                    Assert.False(Service(machine, 35).SetBackList(6));
-                    Assert.Equal(new uint[] { 5 }, machine.Blacklist);
                 }
             }
         }

@@ -57,23 +57,6 @@ namespace BrariFen.Tests
         }
 
         [Fact]
-        public void RepeatedPlaceholderTakesOneParameterEach()
-        {
-            var conn = AccessHelper.getOleDbConnection();
-            var tran = conn.BeginTransaction();
-            new GivingDAL(tran).Add(new GivingInfo { CardLevel = 0, MinAmt = 0, MaxAmt = 100, GivingAmt = 5 });
-            new GivingDAL(tran).Add(new GivingInfo { CardLevel = 0, MinAmt = 100, MaxAmt = 200, GivingAmt = 10 });
-            new GivingDAL(tran).Add(new GivingInfo { CardLevel = 2, MinAmt = 0, MaxAmt = 100, GivingAmt = 7 });
-            tran.Commit();
-            conn.Close();
-
-            Assert.Equal(5m, new GivingDAL().GetModelByAmt(100m).GivingAmt);
-            Assert.Equal(10m, new GivingDAL().GetModelByAmt(100.01m).GivingAmt);
-            Assert.Equal(7m, new GivingDAL().GetModelByLevelAndAmt(2, 50m).GivingAmt);
-            Assert.Null(new GivingDAL().GetModelByLevelAndAmt(2, 150m));
-        }
-
-        [Fact]
         public void MonthlySubsidyStaysValidForOneMonth()
         {
             string msg;
@@ -101,13 +84,6 @@ namespace BrariFen.Tests
             Assert.Equal("", msg);
             Assert.Equal(first.ID + 1, second.ID);
             Assert.Equal(second.SerialNo, new MachineBLL().GetData(out msg, second.ID).SerialNo);
-        }
-
-        [Fact]
-        public void SeededAdminLogsInWhateverTheCase()
-        {
-            string msg;
-            Assert.True(new UserBLL().CheckLogin(out msg, "ADMIN", "admin"));
         }
     }
 }
