@@ -371,9 +371,9 @@ namespace BrariFen
         }
 
         private System.Windows.Forms.ToolStrip toolStrip1;
-        private System.Windows.Forms.ToolStripButton tsbAdd;
-        private System.Windows.Forms.ToolStripButton tsbEdit;
-        private System.Windows.Forms.ToolStripButton tsbDelete;
+        protected System.Windows.Forms.ToolStripButton tsbAdd;
+        protected System.Windows.Forms.ToolStripButton tsbEdit;
+        protected System.Windows.Forms.ToolStripButton tsbDelete;
         private System.Windows.Forms.ToolStripButton tsbExport;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripButton tsbExit;
@@ -383,24 +383,24 @@ namespace BrariFen
         private System.Windows.Forms.Label lblTo;
         private System.Windows.Forms.DateTimePicker dtpTo;
         private System.Windows.Forms.Label lblPersonNum;
-        private System.Windows.Forms.TextBox txtPersonNum;
+        protected System.Windows.Forms.TextBox txtPersonNum;
         private System.Windows.Forms.Label lblPersonName;
-        private System.Windows.Forms.TextBox txtPersonName;
+        protected System.Windows.Forms.TextBox txtPersonName;
         private System.Windows.Forms.Label lblCardNum;
-        private System.Windows.Forms.TextBox txtCardNum;
+        protected System.Windows.Forms.TextBox txtCardNum;
         private System.Windows.Forms.Label lblPart;
-        private System.Windows.Forms.ComboBox cbbPart;
+        protected System.Windows.Forms.ComboBox cbbPart;
         private System.Windows.Forms.Label lblCardLevel;
-        private System.Windows.Forms.ComboBox cbCardLevel;
+        protected System.Windows.Forms.ComboBox cbCardLevel;
         private System.Windows.Forms.Label lblMachineNum;
-        private System.Windows.Forms.TextBox txtMachineNum;
+        protected System.Windows.Forms.TextBox txtMachineNum;
         private System.Windows.Forms.Label lblSellMode;
-        private System.Windows.Forms.ComboBox cbSellMode;
-        private System.Windows.Forms.Label lblSellType;
-        private System.Windows.Forms.ComboBox cbSellType;
+        protected System.Windows.Forms.ComboBox cbSellMode;
+        protected System.Windows.Forms.Label lblSellType;
+        protected System.Windows.Forms.ComboBox cbSellType;
         private System.Windows.Forms.Label lblMoney;
-        private System.Windows.Forms.ComboBox cbMoneyQuery;
-        private System.Windows.Forms.TextBox txtMoney;
+        protected System.Windows.Forms.ComboBox cbMoneyQuery;
+        protected System.Windows.Forms.TextBox txtMoney;
         private System.Windows.Forms.Button btnQuery;
         private System.Windows.Forms.DataGridView dgvRecord;
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using BrariFen.Code.BLL;
@@ -26,31 +27,57 @@ namespace BrariFen
             ReportFormUtils.FillCardLevel(cbCardLevel);
             cbSellMode.Items.AddRange(new object[] { "所有", OperateMachine.modeIntToString(1), OperateMachine.modeIntToString(2) });
             cbSellMode.SelectedIndex = 0;
-            // "所有"为所有消费类型，其余为DAL中的消费类型
             cbSellType.Items.Add("所有");
-            foreach (OperateMachine.EOperateType type in new OperateMachine.EOperateType[] { OperateMachine.EOperateType.DateCharge, OperateMachine.EOperateType.DinnerCharge, OperateMachine.EOperateType.FillCharge, OperateMachine.EOperateType.FillChargeW, OperateMachine.EOperateType.FillChargeA })
-            {
-                cbSellType.Items.Add(OperateMachine.typeIntToString((int)type));
-            }
+            cbSellType.Items.AddRange(SellTypes());
             cbSellType.SelectedIndex = 0;
             cbMoneyQuery.Items.AddRange(ReportFormUtils.MoneyQueryItems);
             cbMoneyQuery.SelectedIndex = 0;
 
             // 前18列与报表项设置的位顺序一致，最后一列为记录ID（不显示）
-            DataTable table = ReportFormUtils.NewTable(ReportFormUtils.SellHeaders);
+            DataTable table = ReportFormUtils.NewTable(Headers);
             table.Columns.Add(new DataColumn("ID"));
             dgvRecord.DataSource = table;
             dgvRecord.Columns[0].Width = 140;
-            Global.Item_mask(dgvRecord, Global.sallBillFlag, 18);
+            Global.Item_mask(dgvRecord, BillFlag, 18);
             dgvRecord.Columns["ID"].Visible = false;
             query();
         }
 
-        private void query()
+        /// <summary>
+        /// "所有"之外可选的类型：DAL中的消费类型
+        /// </summary>
+        protected virtual object[] SellTypes()
+        {
+            List<object> types = new List<object>();
+            foreach (OperateMachine.EOperateType type in new OperateMachine.EOperateType[] { OperateMachine.EOperateType.DateCharge, OperateMachine.EOperateType.DinnerCharge, OperateMachine.EOperateType.FillCharge, OperateMachine.EOperateType.FillChargeW, OperateMachine.EOperateType.FillChargeA })
+            {
+                types.Add(OperateMachine.typeIntToString((int)type));
+            }
+            return types.ToArray();
+        }
+
+        /// <summary>
+        /// 前18列的列名，与报表项设置的位顺序一致
+        /// </summary>
+        protected virtual string[] Headers
+        {
+            get { return ReportFormUtils.SellHeaders; }
+        }
+
+        /// <summary>
+        /// 报表项设置中本明细的显示列
+        /// </summary>
+        protected virtual int BillFlag
+        {
+            get { return Global.sallBillFlag; }
+        }
+
+        /// <summary>
+        /// 按界面上的条件查询
+        /// </summary>
+        protected virtual DataTable GetData(out string msg, string dateFrom, string dateTo)
         {
             SellDetailQuery sellDetailQuery = new SellDetailQuery();
-            string dateFrom, dateTo;
-            ReportFormUtils.GetDateRange(chkDate, dtpFrom, dtpTo, out dateFrom, out dateTo);
             sellDetailQuery.FromTime = dateFrom;
             sellDetailQuery.ToTime = dateTo;
             sellDetailQuery.PersonNum = txtPersonNum.Text.Trim();
@@ -66,9 +93,15 @@ namespace BrariFen
             // 按消费时间升序
             sellDetailQuery.Order = 1;
             sellDetailQuery.IsAsc = true;
+            return new OperateMachineBLL().GetSellData(out msg, sellDetailQuery);
+        }
 
+        private void query()
+        {
+            string dateFrom, dateTo;
+            ReportFormUtils.GetDateRange(chkDate, dtpFrom, dtpTo, out dateFrom, out dateTo);
             string msg;
-            DataTable dt = new OperateMachineBLL().GetSellData(out msg, sellDetailQuery);
+            DataTable dt = GetData(out msg, dateFrom, dateTo);
             if (msg != "")
             {
                 MessageBox.Show(this, msg, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
