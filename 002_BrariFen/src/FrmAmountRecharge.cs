@@ -16,7 +16,6 @@ namespace BrariFen
         private Person person;
         private CardInfo cardInfo;
         private CardReaderService cardReaderService;
-        private FrmReadCardHint frm;
         private decimal amount;         // 本次充值金额
 
         public FrmAmountRecharge()
@@ -51,42 +50,12 @@ namespace BrariFen
             }
             txtGivingAmt.Text = "";
             btnSubmit.Enabled = false;
-            runWorker(true, ReadWorker_DoWork, ReadWorker_RunWorkerCompleted);
+            FrmReadCardHint.Run(this, true, ReadWorker_DoWork, ReadWorker_RunWorkerCompleted);
         }
 
         private void ReadWorker_DoWork(object sender, DoWorkEventArgs e)
         {
-            string msg = "";
-            try
-            {
-                cardInfo = cardReaderService.ReadCard(out msg);
-                if (msg != "")
-                {
-                    throw new Exception(msg);
-                }
-                if (cardInfo.isBlankCard())
-                {
-                    throw new Exception("无该卡片信息");
-                }
-                person = new PersonBLL().GetDataByCardNum(out msg, cardInfo.CardNum);
-                if (msg != "")
-                {
-                    throw new Exception(msg);
-                }
-                if (person == null)
-                {
-                    throw new Exception("无该人员信息");
-                }
-                if (person.Status != 1)
-                {
-                    throw new Exception("该卡为【挂失】或【销户卡】，无法继续操作!");
-                }
-            }
-            catch (Exception ex)
-            {
-                msg = ex.Message;
-            }
-            e.Result = msg;
+            e.Result = FrmReadCard.ReadOwner(cardReaderService, out cardInfo, out person);
         }
 
         private void ReadWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -159,7 +128,7 @@ namespace BrariFen
             {
                 return;
             }
-            runWorker(false, SubmitWorker_DoWork, SubmitWorker_RunWorkerCompleted);
+            FrmReadCardHint.Run(this, false, SubmitWorker_DoWork, SubmitWorker_RunWorkerCompleted);
         }
 
         private void SubmitWorker_DoWork(object sender, DoWorkEventArgs e)
@@ -187,32 +156,6 @@ namespace BrariFen
             cardInfo = null;
             btnSubmit.Enabled = false;
             MessageBox.Show(this, string.Format("充值成功！充值金额{0:f2}元，赠送金额{1:f2}元", amount, givingAmt), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
-        }
-
-        /// <summary>
-        /// 后台执行读卡/提交，期间显示等待提示框；提示框关闭后再处理结果
-        /// (在提示框的模态循环中再弹出消息框，Mono 下提示框的 ShowDialog 不再返回)
-        /// </summary>
-        private void runWorker(bool isRead, DoWorkEventHandler doWork, RunWorkerCompletedEventHandler completed)
-        {
-            RunWorkerCompletedEventArgs result = null;
-            BackgroundWorker worker = new BackgroundWorker();
-            worker.DoWork += doWork;
-            worker.RunWorkerCompleted += delegate(object sender, RunWorkerCompletedEventArgs e)
-            {
-                result = e;
-                frm.Close();
-            };
-            frm = new FrmReadCardHint(isRead);
-            frm.Owner = this;
-            // 提示框显示后才开始，结束时提示框一定已在模态循环中
-            frm.Shown += delegate(object sender, EventArgs e)
-            {
-                worker.RunWorkerAsync();
-            };
-            frm.ShowDialog();
-            frm.Dispose();
-            completed(this, result);
         }
 
         private void btnExit_Click(object sender, EventArgs e)

@@ -17,7 +17,6 @@ namespace BrariFen
         private CardInfo cardInfo;
         private CardSetting cardSetting;
         private CardReaderService cardReaderService;
-        private FrmReadCardHint frm;
         private decimal amount;         // 取款金额 / 补贴修正后金额
         private bool isSubsidy;         // 是否为补贴修正
 
@@ -63,7 +62,7 @@ namespace BrariFen
             }
             txtSubsidySrc.Text = "";
             setSubmitEnabled(false);
-            runWorker(true, ReadWorker_DoWork, ReadWorker_RunWorkerCompleted);
+            FrmReadCardHint.Run(this, true, ReadWorker_DoWork, ReadWorker_RunWorkerCompleted);
         }
 
         private void setSubmitEnabled(bool enabled)
@@ -74,37 +73,7 @@ namespace BrariFen
 
         private void ReadWorker_DoWork(object sender, DoWorkEventArgs e)
         {
-            string msg = "";
-            try
-            {
-                cardInfo = cardReaderService.ReadCard(out msg);
-                if (msg != "")
-                {
-                    throw new Exception(msg);
-                }
-                if (cardInfo.isBlankCard())
-                {
-                    throw new Exception("无该卡片信息");
-                }
-                person = new PersonBLL().GetDataByCardNum(out msg, cardInfo.CardNum);
-                if (msg != "")
-                {
-                    throw new Exception(msg);
-                }
-                if (person == null)
-                {
-                    throw new Exception("无该人员信息");
-                }
-                if (person.Status != 1)
-                {
-                    throw new Exception("该卡为【挂失】或【销户卡】，无法继续操作!");
-                }
-            }
-            catch (Exception ex)
-            {
-                msg = ex.Message;
-            }
-            e.Result = msg;
+            e.Result = FrmReadCard.ReadOwner(cardReaderService, out cardInfo, out person);
         }
 
         private void ReadWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -213,7 +182,7 @@ namespace BrariFen
         private void submit(bool subsidy)
         {
             isSubsidy = subsidy;
-            runWorker(false, SubmitWorker_DoWork, SubmitWorker_RunWorkerCompleted);
+            FrmReadCardHint.Run(this, false, SubmitWorker_DoWork, SubmitWorker_RunWorkerCompleted);
         }
 
         private void SubmitWorker_DoWork(object sender, DoWorkEventArgs e)
@@ -242,32 +211,6 @@ namespace BrariFen
             cardInfo = null;
             setSubmitEnabled(false);
             MessageBox.Show(this, isSubsidy ? "补贴修正成功，请重新读卡查看余额" : string.Format("取款成功！取款金额{0:f2}元，请重新读卡查看余额", amount), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
-        }
-
-        /// <summary>
-        /// 后台执行读卡/提交，期间显示等待提示框；提示框关闭后再处理结果
-        /// (在提示框的模态循环中再弹出消息框，Mono 下提示框的 ShowDialog 不再返回)
-        /// </summary>
-        private void runWorker(bool isRead, DoWorkEventHandler doWork, RunWorkerCompletedEventHandler completed)
-        {
-            RunWorkerCompletedEventArgs result = null;
-            BackgroundWorker worker = new BackgroundWorker();
-            worker.DoWork += doWork;
-            worker.RunWorkerCompleted += delegate(object sender, RunWorkerCompletedEventArgs e)
-            {
-                result = e;
-                frm.Close();
-            };
-            frm = new FrmReadCardHint(isRead);
-            frm.Owner = this;
-            // 提示框显示后才开始，结束时提示框一定已在模态循环中
-            frm.Shown += delegate(object sender, EventArgs e)
-            {
-                worker.RunWorkerAsync();
-            };
-            frm.ShowDialog();
-            frm.Dispose();
-            completed(this, result);
         }
 
         private void btnExit_Click(object sender, EventArgs e)

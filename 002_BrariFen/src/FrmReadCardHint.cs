@@ -1,3 +1,5 @@
+using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace BrariFen
@@ -16,7 +18,34 @@ namespace BrariFen
             lblHint.Text = isRead ? "正在读卡，请将卡片放在读卡器上..." : "正在提交数据，请稍候...";
         }
 
-        protected override void OnVisibleChanged(System.EventArgs e)
+        /// <summary>
+        /// 后台执行读卡/提交，期间显示等待提示框；提示框关闭后再处理结果
+        /// (在提示框的模态循环中再弹出消息框，Mono 下提示框的 ShowDialog 不再返回)
+        /// </summary>
+        public static void Run(Form owner, bool isRead, DoWorkEventHandler doWork, RunWorkerCompletedEventHandler completed)
+        {
+            RunWorkerCompletedEventArgs result = null;
+            using (FrmReadCardHint frm = new FrmReadCardHint(isRead))
+            {
+                BackgroundWorker worker = new BackgroundWorker();
+                worker.DoWork += doWork;
+                worker.RunWorkerCompleted += delegate(object sender, RunWorkerCompletedEventArgs e)
+                {
+                    result = e;
+                    frm.Close();
+                };
+                frm.Owner = owner;
+                // 提示框显示后才开始，结束时提示框一定已在模态循环中
+                frm.Shown += delegate(object sender, EventArgs e)
+                {
+                    worker.RunWorkerAsync();
+                };
+                frm.ShowDialog();
+            }
+            completed(owner, result);
+        }
+
+        protected override void OnVisibleChanged(EventArgs e)
         {
             base.OnVisibleChanged(e);
             if (!Visible && disposePending)

@@ -21,7 +21,6 @@ namespace BrariFen
         private bool isStatistics;      // 当前列表为统计结果
         private int editId;             // 正在修改的补贴ID，0 表示发布
         private CardReaderService cardReaderService;
-        private FrmReadCardHint frm;
         private CardInfo cardInfo;
         private Person person;
         private Subsidy lastSubsidy;    // 最后一次领取的补贴
@@ -357,41 +356,15 @@ namespace BrariFen
                 cardReaderService = null;
                 return;
             }
-            runWorker(true, ReadWorker_DoWork, ReadWorker_RunWorkerCompleted);
+            FrmReadCardHint.Run(this, true, ReadWorker_DoWork, ReadWorker_RunWorkerCompleted);
         }
 
         private void ReadWorker_DoWork(object sender, DoWorkEventArgs e)
         {
-            string msg = "";
-            try
+            string msg = FrmReadCard.ReadOwner(cardReaderService, out cardInfo, out person);
+            if (msg == "")
             {
-                cardInfo = cardReaderService.ReadCard(out msg);
-                if (msg != "")
-                {
-                    throw new Exception(msg);
-                }
-                if (cardInfo.isBlankCard())
-                {
-                    throw new Exception("无该卡片信息");
-                }
-                person = new PersonBLL().GetDataByCardNum(out msg, cardInfo.CardNum);
-                if (msg != "")
-                {
-                    throw new Exception(msg);
-                }
-                if (person == null)
-                {
-                    throw new Exception("无该人员信息");
-                }
-                if (person.Status != 1)
-                {
-                    throw new Exception("该卡为【挂失】或【销户卡】，无法继续操作!");
-                }
                 lastSubsidy = new SubsidyBLL().GetValidSubsidyed(out msg, person.PersonNum);
-            }
-            catch (Exception ex)
-            {
-                msg = ex.Message;
             }
             e.Result = msg;
         }
@@ -415,7 +388,7 @@ namespace BrariFen
             {
                 return;
             }
-            runWorker(false, ObtainWorker_DoWork, ObtainWorker_RunWorkerCompleted);
+            FrmReadCardHint.Run(this, false, ObtainWorker_DoWork, ObtainWorker_RunWorkerCompleted);
         }
 
         private void ObtainWorker_DoWork(object sender, DoWorkEventArgs e)
@@ -437,32 +410,6 @@ namespace BrariFen
             }
             MessageBox.Show(this, string.Format("领取补贴成功！本次领取{0:f2}元，清除上月补贴{1:f2}元", result[1], result[2]), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
             query();
-        }
-
-        /// <summary>
-        /// 后台执行读卡/提交，期间显示等待提示框；提示框关闭后再处理结果
-        /// (在提示框的模态循环中再弹出消息框，Mono 下提示框的 ShowDialog 不再返回)
-        /// </summary>
-        private void runWorker(bool isRead, DoWorkEventHandler doWork, RunWorkerCompletedEventHandler completed)
-        {
-            RunWorkerCompletedEventArgs result = null;
-            BackgroundWorker worker = new BackgroundWorker();
-            worker.DoWork += doWork;
-            worker.RunWorkerCompleted += delegate(object sender, RunWorkerCompletedEventArgs e)
-            {
-                result = e;
-                frm.Close();
-            };
-            frm = new FrmReadCardHint(isRead);
-            frm.Owner = this;
-            // 提示框显示后才开始，结束时提示框一定已在模态循环中
-            frm.Shown += delegate(object sender, EventArgs e)
-            {
-                worker.RunWorkerAsync();
-            };
-            frm.ShowDialog();
-            frm.Dispose();
-            completed(this, result);
         }
 
         private void tsbSend_Click(object sender, EventArgs e)
