@@ -391,6 +391,7 @@ namespace BrariFen
             // dtpTo
             // 
             this.dtpTo.Enabled = false;
+            this.dtpTo.CustomFormat = "yyyy-MM-dd";
             this.dtpTo.Format = DateTimePickerFormat.Custom;
             this.dtpTo.Location = new Point(220, 149);
             this.dtpTo.Name = "dtpTo";
@@ -409,6 +410,7 @@ namespace BrariFen
             // dtpFrom
             // 
             this.dtpFrom.Enabled = false;
+            this.dtpFrom.CustomFormat = "yyyy-MM-dd";
             this.dtpFrom.Format = DateTimePickerFormat.Custom;
             this.dtpFrom.Location = new Point(89, 149);
             this.dtpFrom.Name = "dtpFrom";

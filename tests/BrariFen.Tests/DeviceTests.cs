@@ -139,13 +139,15 @@ namespace BrariFen.Tests
                 using (var machine = MachineStandIn.Start(12, 34, MachineStandIn.Consume, records))
                 {
                     Assert.True(Service(machine, 34).GetBatchOperateMachine());
+                    // collected without clearing: the machine hands its two old records first, then a new sale
+                    machine.Restart(new[] { "2024-06-02 12:00:00|李四|5|1|5|1|1|1|1|0|0|0|3.5|3.5|0|0|0|0|1|1|" });
                     Assert.True(Service(machine, 34).GetBatchOperateMachine());
 
                     string msg;
                     DataTable all = new OperateMachineBLL().GetAllData(out msg, new Code.Query.OperateMachineAllQuery { FromTime = "", ToTime = "", PersonNum = "", PersonName = "", Department = "", SellType = "所有", MoneyQuery = "" });
                     Assert.Equal("", msg);
-                    Assert.Equal(2, all.Rows.Count);
-                    Assert.Equal(4.5m, new OperateMachineBLL().GetLastDataByCardNum(out msg, 5).LessAmt);
+                    Assert.Equal(3, all.Rows.Count);
+                    Assert.Equal(3.5m, new OperateMachineBLL().GetLastDataByCardNum(out msg, 5).LessAmt);
                 }
             }
         }

@@ -180,12 +180,21 @@ namespace BrariFen.Tests
             }
         }
 
-        /// <summary>Stops and starts it again on the same port and state file (state survives).</summary>
-        public void Restart()
+        /// <summary>
+        /// Stops and starts it again on the same port and state file (state survives);
+        /// records: optional new record lines, added to the ones it holds.
+        /// </summary>
+        public void Restart(IEnumerable<string> records = null)
         {
             int port = Port;
             Stop();
-            Launch(port, null);
+            string recordsPath = null;
+            if (records != null)
+            {
+                recordsPath = Path.Combine(Folder, "records-" + Guid.NewGuid().ToString("N") + ".txt");
+                File.WriteAllLines(recordsPath, records, new UTF8Encoding(false));
+            }
+            Launch(port, recordsPath);
         }
 
         /// <summary>The state file as key → values (in file order), comments left out.</summary>

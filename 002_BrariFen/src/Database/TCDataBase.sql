@@ -214,6 +214,6 @@ CREATE TABLE Users (
 
 INSERT INTO Users (u_name, u_pwd, mark) VALUES ('admin', 'admin', '系统管理员');
 INSERT INTO TC_CardReader (machine_name, com_name, baud_rate, is_buzzing) VALUES ('读卡器', '/dev/ttyUSB9', 9600, 0);
-INSERT INTO TC_CardSetting (card_level, is_clear_giving, is_withdrawal_subsidy, is_giving_rule, is_giving_level, amt_section_count) VALUES (0, 0, 0, 0, 0, 0);
+INSERT INTO TC_CardSetting (card_level, is_clear_giving, is_withdrawal_subsidy, is_giving_rule, is_giving_level, amt_section_count) VALUES (10, 0, 0, 0, 0, 0);
 INSERT INTO TC_Operator (operate_num, operate_name, o_password, operate_type) VALUES (1, '管理员', '0', 1);
 INSERT INTO TC_Part (part_num, part_name) VALUES (1, '默认部门');

@@ -74,7 +74,7 @@ namespace BrariFen.Code.BLL
                         }
                         if (dr != null)
                         {
-                            break;
+                            continue;
                         }
                         // The lookup uses CardNum, which matches the primary key set above. A card
                         // with no person row is stored with an empty PersonNum rather than being
