@@ -44,15 +44,9 @@ namespace BrariFen.Tests
             m.Folder = Path.Combine(Path.GetTempPath(), "consume-machine-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(m.Folder);
             m.StatePath = Path.Combine(m.Folder, "machine.state");
-            string recordsPath = null;
-            if (records != null)
-            {
-                recordsPath = Path.Combine(m.Folder, "records.txt");
-                File.WriteAllLines(recordsPath, records, new UTF8Encoding(false));
-            }
             try
             {
-                m.Launch(0, recordsPath);
+                m.Launch(0, m.WriteRecords(records));
             }
             catch
             {
@@ -188,13 +182,19 @@ namespace BrariFen.Tests
         {
             int port = Port;
             Stop();
-            string recordsPath = null;
-            if (records != null)
+            Launch(port, WriteRecords(records));
+        }
+
+        /// <summary>Writes record lines to a new records file in Folder; null when there are none.</summary>
+        private string WriteRecords(IEnumerable<string> records)
+        {
+            if (records == null)
             {
-                recordsPath = Path.Combine(Folder, "records-" + Guid.NewGuid().ToString("N") + ".txt");
-                File.WriteAllLines(recordsPath, records, new UTF8Encoding(false));
+                return null;
             }
-            Launch(port, recordsPath);
+            string recordsPath = Path.Combine(Folder, "records-" + Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllLines(recordsPath, records, new UTF8Encoding(false));
+            return recordsPath;
         }
 
         /// <summary>The state file as key → values (in file order), comments left out.</summary>
