@@ -118,6 +118,12 @@ namespace BrariFen.Tests
             Assert.Equal("2024-05-08 09:30:00", new SellBLL().GetModel(out msg, id).OperateTime);
             Assert.Equal(0, new SellBLL().GetDataByQuery(out msg, query).Rows.Count);
 
+            // Newest first: descending applies to the chosen time column.
+            sell.OperateTime = "2024-05-07 12:00:00";
+            new SellBLL().Save(out msg, sell);
+            query = new SellQuery { FromTime = "2024-05-01 00:00:00", ToTime = "2024-05-31 23:59:59", PersonNum = "A01", PersonName = "", SellType = "所有", MoneyQuery = "", Order = 1, IsAsc = false };
+            Assert.Equal(id, Convert.ToUInt32(new SellBLL().GetDataByQuery(out msg, query).Rows[0]["ID"]));
+
             new SellBLL().Delete(out msg, id);
             Assert.Equal("", msg);
             Assert.Null(new SellBLL().GetModel(out msg, id));

@@ -378,11 +378,14 @@ namespace LansaVel.DAL
                     h += "operate_amt";
                 }
                 // use_count is always added as a second sort key after the chosen column.
-                h += ",use_count";
                 if (!sellQuery.IsAsc)
                 {
-                    h += " desc";
+                    h += " desc,use_count desc";
                 }//否则升序排序
+                else
+                {
+                    h += ",use_count";
+                }
                 sql += h;
             }
             // Nothing is cached. Every call runs a fresh query on a new connection.
