@@ -693,7 +693,7 @@ namespace BrariFen.Code.DAL
             if (order == 3)
             {
                 DataView dv = result.DefaultView;
-                dv.Sort = "5" + (sellStatisticsQuery.IsAsc ? "" : " desc");
+                dv.Sort = result.Columns[3].ColumnName + (sellStatisticsQuery.IsAsc ? "" : " desc");
                 result = dv.ToTable();
             }
 
@@ -1162,7 +1162,7 @@ namespace BrariFen.Code.DAL
 
             int order = operateMachineAllQuery.Order;
             // The use_count tiebreak is added only when an order is chosen. " desc" then applies
-            // to use_count, while the main column stays ascending.
+            // to both the main column and use_count.
             string tmp = " order by ";
             if (order > 0)
             {
@@ -1191,7 +1191,7 @@ namespace BrariFen.Code.DAL
                     tmp += "operate_amt";
                 }
                 // use_count orders records that share the same sort value.
-                tmp += ",use_count";
+                tmp += (operateMachineAllQuery.IsAsc ? "" : " desc") + ",use_count";
                 if (!operateMachineAllQuery.IsAsc)
                 {
                     tmp += " desc";
@@ -1297,7 +1297,7 @@ namespace BrariFen.Code.DAL
             if (order == 3)
             {
                 DataView dv = result.DefaultView;
-                dv.Sort = "5" + (operateMachineStatisticsQuery.IsAsc ? "" : " desc");
+                dv.Sort = result.Columns[3].ColumnName + (operateMachineStatisticsQuery.IsAsc ? "" : " desc");
                 result = dv.ToTable();
             }
             return result;
