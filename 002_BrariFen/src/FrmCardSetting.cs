@@ -162,7 +162,7 @@ namespace BrariFen
         private void txtCode_Leave(object sender, EventArgs e)
         {
             // The range stops at 65534 because 65535 is kept for unencrypted cards.
-            if (!Utils.RegexUtils.IsInt(this.txtCode.Text.Trim(),1,65534))
+            if (this.txtCode.Text.Trim() != "" && !Utils.RegexUtils.IsInt(this.txtCode.Text.Trim(),1,65534))
             {
                 MessageBox.Show(this, "客户代码请输入正整数字符，范围：1到65534", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 this.txtCode.Text = "";
@@ -270,12 +270,22 @@ namespace BrariFen
                 Code.Entity.InitData initData = new Code.Entity.InitData();
                 initData.ClientCode = Convert.ToInt32(txtCode.Text.Trim());
                 initData.SectionIndex = Convert.ToInt32(txtSection.Text.Trim());
-                // The globals are set before the save calls, so the rest of the program sees the
-                // new values at once.
+                new Code.BLL.CardSettingBLL().Save(out strError, initData);
+                if (strError != "")
+                {
+                    MessageBox.Show(this, strError, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                new Code.BLL.CardSettingBLL().SaveKey(out strError, initData);
+                if (strError != "")
+                {
+                    MessageBox.Show(this, strError, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                // The globals are set once both save calls succeed, so the rest of the program
+                // sees the new values at once.
                 Global.SYS_UCOD = initData.ClientCode;
                 Global.SYS_USEC = initData.SectionIndex;
-                new Code.BLL.CardSettingBLL().Save(out strError, initData);
-                new Code.BLL.CardSettingBLL().SaveKey(out strError, initData);
                 // Once generated, the parameters are locked. The frame caption warns that devices
                 // then read only cards with these settings.
                 cardBaseSet(true);
