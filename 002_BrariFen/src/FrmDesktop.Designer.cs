@@ -158,6 +158,7 @@ namespace BrariFen
             this.Text = "桌面设置";
             this.Load += new System.EventHandler(this.FrmDesktop_Load);
             this.Leave += new System.EventHandler(this.FrmDesktop_Leave);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FrmDesktop_Leave);
             this.gb_desk.ResumeLayout(false);
             this.gb_desk.PerformLayout();
             this.ResumeLayout(false);
