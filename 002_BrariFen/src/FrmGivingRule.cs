@@ -175,7 +175,7 @@ namespace BrariFen
                     {
 
                         decimal num1;
-                        if (!decimal.TryParse(value, out num1))
+                        if (!decimal.TryParse(value, out num1) || num1 < 0 || num1 > 100)
                         {
                             MessageBox.Show(this, "百分比请输入正整数字符，范围0到100", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             txt.Text = "";
