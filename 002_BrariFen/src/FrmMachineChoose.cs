@@ -525,8 +525,8 @@ namespace BrariFen
             }
 
             // If DoWork threw, reading e.Result rethrows that exception instead of returning
-            // false, so a failed job must end in a result of false to be marked red.
-            bool result = Convert.ToBoolean(e.Result);
+            // false, so an error is checked first and counts as a result of false.
+            bool result = e.Error == null && Convert.ToBoolean(e.Result);
             int index = ((DataGridViewBackgroundWorker)sender).Index;
             if (!result)
             {
