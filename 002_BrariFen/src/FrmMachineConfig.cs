@@ -150,6 +150,7 @@ namespace BrariFen
 
             if (errDesc != "")
             {
+                currentMachineId = 0;
                 MessageBox.Show(this, errDesc, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
@@ -160,7 +161,10 @@ namespace BrariFen
 
             if (machineConfig==null)
             {
-                return;
+                machineConfig = new MachineConfig();
+                machineConfig.MachineId = selectId;
+                cbSubsidyFrom.SelectedIndex = 0;
+                cbSubsidyTo.SelectedIndex = 30;
             }
 
             // The type comes back from the displayed text, so typeIntToString and typeStringToInt
