@@ -81,8 +81,17 @@ namespace BrariFen
                 // On a load error the message is shown first and 100000 is proposed.
                 return 100000;//错误输出
             }
-            // Proposes one past the current row count. With 5 departments loaded, the box shows 6.
+            // Starts one past the current row count and moves up until no loaded department holds
+            // that number.
             int num = dt.Rows.Count + 1;
+            bool taken = true;
+            while (taken)
+            {
+                taken = false;
+                foreach (DataRow row in dt.Rows)
+                    if (Convert.ToString(row["part_num"]) == num.ToString()) taken = true;
+                if (taken) num++;
+            }
             return num;
         }
 

@@ -65,6 +65,13 @@ namespace BrariFen.Tests
             new PartBLL().Delete(out msg, id);
             Assert.Equal("", msg);
             Assert.Equal(1, new PartBLL().GetData(out msg).Rows.Count);
+
+            // With numbers 1 and 3 left, the add window proposes one that is free.
+            new PartBLL().Save(out msg, new Part { PartNum = 3, PartName = "仓库" });
+            using (FrmPartAdd frm = new FrmPartAdd())
+            {
+                Assert.Equal("4", frm.Controls.Find("txtPartNum", true)[0].Text);
+            }
         }
 
         [Fact]
