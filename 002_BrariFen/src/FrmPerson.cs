@@ -134,6 +134,11 @@ namespace BrariFen
             part = partBLL.GetDataById(out msg, 1);
 
             DataTable dataTable = ReportUtils.ImportExcel(out msg, openFileDialog.FileName);
+            if (dataTable == null || !string.IsNullOrEmpty(msg))
+            {
+                MessageBox.Show(this, msg, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             // One Person object is reused for every row, so each field is set again on every pass.
             Person person = new Person();
             foreach (DataRow row in dataTable.Rows)
