@@ -115,9 +115,13 @@ namespace BrariFen
             {
 
                 // An empty box maps to 0, which the query takes as no card number filter. Text
-                // that is not a whole number within the uint range makes Convert.ToUInt32 throw
-                // here, because the Leave check only runs when focus moves off the box.
-                cardNum = Convert.ToUInt32(txtCardNum.Text.Trim());
+                // that is not a whole number within the uint range is reported here and the dialog
+                // stays open, because the Leave check only runs when focus moves off the box.
+                if (!uint.TryParse(txtCardNum.Text.Trim(), out cardNum))
+                {
+                    MessageBox.Show(this, "卡号请输入正整数字符", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
             }
             operateCardQuery.CardNum = cardNum;
             operateCardQuery.PersonName = txtPersonName.Text.Trim();

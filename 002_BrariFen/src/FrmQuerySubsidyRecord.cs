@@ -97,10 +97,16 @@ namespace BrariFen
             //卡号检查
             if (txtCardNum.Text.Trim() != "")
             {
-                // Convert.ToUInt32 throws on text that is not a whole number or does not fit in 32
-                // bits. The Leave check on txtCardNum runs before this, when focus moves to the
-                // button.
-                subsidyDetailQuery.CardNum = Convert.ToUInt32(txtCardNum.Text.Trim());
+                // Text that is not a whole number or does not fit in 32 bits is reported here and
+                // the dialog stays open. The Leave check on txtCardNum runs before this, when focus
+                // moves to the button.
+                uint cardNum;
+                if (!uint.TryParse(txtCardNum.Text.Trim(), out cardNum))
+                {
+                    MessageBox.Show(this, "卡号请输入正整数字符", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                subsidyDetailQuery.CardNum = cardNum;
             }
             //金额选择
             if (txtMoneyValue.Text.Trim() != "")

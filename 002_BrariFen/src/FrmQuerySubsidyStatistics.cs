@@ -80,7 +80,13 @@ namespace BrariFen
             //card info
             if (txtCardNum.Text.Trim() != "")
             {
-                subsidyStatisticsQuery.CardNum = Convert.ToUInt32(txtCardNum.Text.Trim());
+                uint cardNum;
+                if (!uint.TryParse(txtCardNum.Text.Trim(), out cardNum))
+                {
+                    MessageBox.Show(this, "卡号请输入正整数字符", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                subsidyStatisticsQuery.CardNum = cardNum;
             }
             // Index 0 is "所有", so 0 means all levels and 1..CARD_LEVEL match the levels added on
             // load.
