@@ -145,6 +145,8 @@ namespace BrariFen
             subsidyDetailQuery.ObtainTo = dateTo; 
 
             //发布时间
+            dateFrom = "";
+            dateTo = "";
             if (chkPublishDate.Checked)
             {
 
