@@ -76,11 +76,14 @@ namespace BrariFen
             String strSql;
             DataTable destTable = new PartBLL().GetData(out strSql);
 
-            // When GetData reports a non-empty strSql, an extra blank entry goes in ahead of the
-            // usual one, so the list then starts with two blank items.
+            // When GetData reports a non-empty strSql, it is shown and the list keeps only the
+            // blank entry.
             if (strSql != "")
             {
+                MessageBox.Show(this, strSql, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 cbbPart.Items.Add("");
+                cbbPart.SelectedIndex = 0;
+                return;
             }
 
             // 下拉开头第一项设置为空字符串，查询时的空字符串权限更大，会查询更多的数据

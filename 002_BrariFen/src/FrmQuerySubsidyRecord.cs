@@ -59,7 +59,10 @@ namespace BrariFen
             DataTable dt = partBLL.GetData(out errInfo);
             if (errInfo != "")
             {
+                MessageBox.Show(this, errInfo, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 this.cbbPart.Items.Add("");
+                cbbPart.SelectedIndex = 0;
+                return;
             }
             // The blank first entry means no department filter, because Department takes the
             // combo's Text.

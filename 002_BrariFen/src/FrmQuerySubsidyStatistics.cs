@@ -49,7 +49,10 @@ namespace BrariFen
             System.Data.DataTable dt = bLL.GetData(out log);
             if (log != "")
             {
+                MessageBox.Show(this, log, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 cbbPart.Items.Add("");
+                cbbPart.SelectedIndex = 0;
+                return;
             }
             cbbPart.Items.Add("");
             foreach (System.Data.DataRow dr in dt.Rows)
