@@ -239,6 +239,7 @@ namespace BrariFen
             }
             else
             {
+                this.btnSubmit.Enabled = false;
                 this.frm.Dispose();
                 this.cardReaderService.Buzzing(false);
                 MessageBox.Show(this, text.ToString(), "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
