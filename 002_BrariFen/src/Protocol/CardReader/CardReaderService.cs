@@ -546,6 +546,10 @@ namespace BrariFen.Protocol.CardReader
                     cardInfo.Password =""+ BitConverter.ToUInt32(data, 0);
                 }
                 sectorData = readSector(out msg, isOpen,isInit, startSectionIndex + 1);
+                if (msg != "")
+                {
+                    throw (new Exception());
+                }
                 if (BlankUtils.BytesNotBlank(sectorData))
                 {
                     
