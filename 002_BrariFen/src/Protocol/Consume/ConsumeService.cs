@@ -609,15 +609,23 @@ namespace BrariFen.Protocol.Consume
                             byte[] temp = BytesUtils.GetRange(rec, j * unitSize, unitSize);
                             Code.Entity.OperateMachine operateMachine = OperateMachineData.BytesToEntity(temp);
                             operateMachineList.Add(operateMachine);
-                            PersonBLL personBll = new PersonBLL();
-                            // Each card balance is updated as its record is parsed, before the
-                            // batch is saved. A failed BatchSave can therefore leave balances
-                            // changed with no saved records. msg from Update is overwritten by
-                            // BatchSave, so only the save result stops the loop.
-                            personBll.Update(out msg,operateMachine.CardNum,operateMachine.PersonalLessAmt,false);
                         }
                         OperateMachineBLL operateMachineBll = new OperateMachineBLL();
                         operateMachineBll.BatchSave(out msg, operateMachineList, worker, ref total);
+                        // Card balances are updated only after the batch is saved. The first
+                        // Update error keeps its msg and stops the loop.
+                        if (msg == "")
+                        {
+                            PersonBLL personBll = new PersonBLL();
+                            foreach (Code.Entity.OperateMachine operateMachine in operateMachineList)
+                            {
+                                personBll.Update(out msg, operateMachine.CardNum, operateMachine.PersonalLessAmt, false);
+                                if (msg != "")
+                                {
+                                    break;
+                                }
+                            }
+                        }
                     }
                     idx++;
                 } while (ret == Error.SUCCESS && rec.Length != 0 && msg == "");
