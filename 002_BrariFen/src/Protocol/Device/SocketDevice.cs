@@ -65,9 +65,16 @@ namespace BrariFen.Protocol.Device
         {
             try
             {
-                // Receive may return fewer than bytesCount bytes. The count is not checked, and a
-                // receive timeout after 3000 ms returns false.
-                socket.Receive(buf, bytesCount, SocketFlags.None);
+                // Receive may return fewer than bytesCount bytes, so it repeats until the count is
+                // reached. A closed connection or a receive timeout after 3000 ms returns false.
+                int received = 0;
+                while (received < bytesCount)
+                {
+                    int n = socket.Receive(buf, received, bytesCount - received, SocketFlags.None);
+                    if (n == 0)
+                        return false;
+                    received += n;
+                }
             }
             catch (Exception ex)
             {
