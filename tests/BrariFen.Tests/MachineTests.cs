@@ -75,6 +75,8 @@ namespace BrariFen.Tests
                 DataTable all = new MachineBLL().GetAllData(out msg);
                 Assert.Equal(1, all.Rows.Count);
                 Assert.Equal("2345", all.Rows[0]["serial_no"].ToString());
+                // The search window's baud rate check refuses a number too long for an int.
+                Assert.False(BrariFen.Utils.RegexUtils.IsInt("99999999999", 1, int.MaxValue));
             }
         }
 

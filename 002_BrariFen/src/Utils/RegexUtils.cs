@@ -166,9 +166,13 @@ namespace BrariFen.Utils
             {
                 return false;
             }
-            // The pattern has no length limit, so a long digit string throws OverflowException
-            // here.
-            int num = Convert.ToInt32(str);
+            // The pattern has no length limit, so a long digit string that does not fit an int
+            // is rejected here.
+            int num;
+            if (!int.TryParse(str, out num))
+            {
+                return false;
+            }
             if (num < min || num > max)
             {
                 return false;
