@@ -73,14 +73,14 @@ namespace BrariFen
             cbCardLevel.SelectedIndex = 0;
 
             // 加载"部门"下拉下拉
-            String strSql;
-            DataTable destTable = new PartBLL().GetData(out strSql);
+            String msg;
+            DataTable destTable = new PartBLL().GetData(out msg);
 
-            // When GetData reports a non-empty strSql, it is shown and the list keeps only the
+            // When GetData reports a non-empty msg, it is shown and the list keeps only the
             // blank entry.
-            if (strSql != "")
+            if (msg != "")
             {
-                MessageBox.Show(this, strSql, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(this, msg, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 cbbPart.Items.Add("");
                 cbbPart.SelectedIndex = 0;
                 return;

@@ -21,14 +21,14 @@ namespace BrariFen.Code.BLL
             {
                 transaction = connection.BeginTransaction();
 
-                PartDAL machineConfigDAL = new PartDAL(transaction);
+                PartDAL partDAL = new PartDAL(transaction);
                 if (pt.ID == 0)
                 {
-                    machineConfigDAL.Add(pt);
+                    partDAL.Add(pt);
                 }
                 else
                 {
-                    machineConfigDAL.Update(pt);
+                    partDAL.Update(pt);
                 }
 
 
@@ -54,8 +54,8 @@ namespace BrariFen.Code.BLL
             {
                 transaction = connection.BeginTransaction();
 
-                PartDAL machineConfigDAL = new PartDAL(transaction);
-                machineConfigDAL.Delete(id);
+                PartDAL partDAL = new PartDAL(transaction);
+                partDAL.Delete(id);
                 transaction.Commit();
             }
             catch (Exception e)
