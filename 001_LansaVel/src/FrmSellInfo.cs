@@ -34,7 +34,7 @@ namespace LansaVel {
             // Fills the card levels "1级别" through "10级别", so item index i maps to level i + 1.
             // Save writes SelectedIndex + 1 and Load reads CardLevel - 1, so the order of the
             // items must stay as it is.
-            for (int i = 1; i <= 10; i++) {
+            for (int i = 1; i <= BrariFen.Global.MAX_CARD_LEVEL; i++) {
                 cbCardLevel.Items.Add(i + "级别");
             }
             cbCardLevel.SelectedIndex = 0;				//选中1级别
