@@ -73,27 +73,8 @@ namespace BrariFen
             cbCardLevel.SelectedIndex = 0;
 
             // 加载"部门"下拉下拉
-            String msg;
-            DataTable destTable = new PartBLL().GetData(out msg);
-
-            // When GetData reports a non-empty msg, it is shown and the list keeps only the
-            // blank entry.
-            if (msg != "")
-            {
-                MessageBox.Show(this, msg, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                cbbPart.Items.Add("");
-                cbbPart.SelectedIndex = 0;
-                return;
-            }
-
             // 下拉开头第一项设置为空字符串，查询时的空字符串权限更大，会查询更多的数据
-            cbbPart.Items.Add("");
-            foreach (DataRow row in destTable.Rows)
-            {
-                cbbPart.Items.Add(row["part_name"]);
-            }
-
-            cbbPart.SelectedIndex = 0;
+            ReportFormUtils.FillPart(cbbPart, this);
         }
 
         private void btnExit_Click(object sender, EventArgs e)

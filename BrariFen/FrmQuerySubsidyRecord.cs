@@ -54,25 +54,9 @@ namespace BrariFen
             }
             cbCardLevel.SelectedIndex = 0;
 
-            PartBLL partBLL = new PartBLL();
-            string errInfo;
-            DataTable dt = partBLL.GetData(out errInfo);
-            if (errInfo != "")
-            {
-                MessageBox.Show(this, errInfo, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                this.cbbPart.Items.Add("");
-                cbbPart.SelectedIndex = 0;
-                return;
-            }
             // The blank first entry means no department filter, because Department takes the
             // combo's Text.
-            cbbPart.Items.Add("");
-            foreach (DataRow row in dt.Rows)
-            {
-                cbbPart.Items.Add(row["part_name"]);
-            }
-
-            cbbPart.SelectedIndex = 0;
+            ReportFormUtils.FillPart(cbbPart, this);
         }
 
         /// <summary>

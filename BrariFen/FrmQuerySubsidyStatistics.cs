@@ -44,24 +44,9 @@ namespace BrariFen
             cbCardLevel.SelectedIndex = 0;
 
             //bus info
-            string log;
-            BrariFen.Code.BLL.PartBLL bLL = new BrariFen.Code.BLL.PartBLL();
-            System.Data.DataTable dt = bLL.GetData(out log);
-            if (log != "")
-            {
-                MessageBox.Show(this, log, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                cbbPart.Items.Add("");
-                cbbPart.SelectedIndex = 0;
-                return;
-            }
-            cbbPart.Items.Add("");
-            foreach (System.Data.DataRow dr in dt.Rows)
-            {
-                // The department is matched by name, as the combo box text is what gets sent in
-                // the query.
-                cbbPart.Items.Add(dr["part_name"]);
-            }
-            cbbPart.SelectedIndex = 0;
+            // The department is matched by name, as the combo box text is what gets sent in
+            // the query.
+            BrariFen.Utils.ReportFormUtils.FillPart(cbbPart, this);
 
 
         }
