@@ -204,6 +204,39 @@ namespace BrariFen.Tests
 
                 new OperateMachineBLL().Refund(out msg, cs, id, after, 1m);
                 Assert.Equal("该消费记录已退款", msg);
+
+                // a record that is no longer there is reported, not thrown
+                new OperateMachineBLL().Refund(out msg, cs, 999999, after, 1m);
+                Assert.NotEqual("", msg);
+            }
+        }
+
+        [Fact]
+        public void RefundIntoAnExpiredMonthSubsidyRenewsItsDate()
+        {
+            using (var rig = new CardRig())
+            {
+                Person person = rig.OpenAccount("2B3C4D5E", "A03", 50m);
+                string msg;
+                CardReaderService cs = rig.Service();
+                CardInfo card = cs.ReadCard(out msg);
+                card.MonthSubsidyAmt = 8m;
+                card.MonthSubsidyDate = DateTime.Now.AddMonths(-3).ToString("yyyy-MM-dd");
+                cs.ResetBalance(out msg, card);
+                Assert.Equal("", msg);
+                string record = string.Format("{0:yyyy-MM-dd HH:mm:ss}|张三|{1}|1|{2}|1|1|5|0|5|0|0|53|50|3|0|0|0|12|1|", DateTime.Now, person.CardNum, card.UseCount + 1);
+                using (var machine = MachineStandIn.Start(12, 34, MachineStandIn.Consume, new[] { record }))
+                {
+                    Assert.True(Service(machine, 34).GetBatchOperateMachine());
+                }
+                CardInfo before = cs.ReadCard(out msg);
+                uint id = Convert.ToUInt32(new OperateMachineBLL().GetLateDataByCardNum(out msg, person.CardNum).Rows[0]["ID"]);
+
+                new OperateMachineBLL().Refund(out msg, cs, id, before, 5m);
+                Assert.Equal("", msg);
+                CardInfo after = cs.ReadCard(out msg);
+                Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd"), after.MonthSubsidyDate);
+                Assert.Equal(5m, after.SubsidyAmt);
             }
         }
 

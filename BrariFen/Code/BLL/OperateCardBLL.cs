@@ -417,10 +417,7 @@ namespace BrariFen.Code.BLL
 
                 reOpenCardAmount(tran, person.PersonNum, cardInfo);
 
-                // PersonBLL.Update runs outside this transaction and overwrites msg. It is not
-                // rolled back if the commit fails, and its error text is ignored unless a later
-                // step throws.
-                new PersonBLL().Update(out msg, cardInfo.CardNum, cardInfo.PersonalAmt);
+                personDAL.UpdateLessAmt(cardInfo.CardNum, cardInfo.PersonalAmt);
 
                 tran.Commit();
             }

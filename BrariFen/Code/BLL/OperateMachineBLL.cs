@@ -759,11 +759,11 @@ namespace BrariFen.Code.BLL
                 }
                 if (newCardInfo.MonthSubsidyAmt > 0 || newCardInfo.AddSubsidyAmt > 0)
                 {
-                    if (BlankUtils.StringNotBlank(newCardInfo.MonthSubsidyDate))
+                    if (!BlankUtils.StringNotBlank(newCardInfo.MonthSubsidyDate))
                     {
                         newCardInfo.MonthSubsidyDate = cardInfo.MonthSubsidyDate;
                     }
-                    if (BlankUtils.StringNotBlank(newCardInfo.SubsidyDate))
+                    if (!BlankUtils.StringNotBlank(newCardInfo.SubsidyDate))
                     {
                         newCardInfo.SubsidyDate = cardInfo.SubsidyDate;
                     }
@@ -818,7 +818,7 @@ namespace BrariFen.Code.BLL
             catch (Exception ex)
             {
                 msg = ex.Message;
-                tran.Rollback();
+                if (tran != null) tran.Rollback();
             }
             finally
             {
